@@ -57,5 +57,26 @@ namespace AAImageLib
             fs.Write(outPutArray, 0, outPutArray.Length);
             fs.Close();
         }
+
+        /// <summary>
+        /// Reads what SaveAAI writes back into a 32bpp ARGB bitmap.
+        /// </summary>
+        public unsafe static Bitmap OpenAAI(string strPath)
+        {
+            byte[] inPutArray = File.ReadAllBytes(strPath);
+            int width = BitConverter.ToInt32(inPutArray, 0);
+            int height = BitConverter.ToInt32(inPutArray, 4);
+            Bitmap Bmp32 = new Bitmap(width, height, PixelFormat.Format32bppArgb);
+            BitmapData BmpData32 = Bmp32.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            int inArrayPos = 8;
+            for (int y = 0; y < height; ++y)
+            {
+                byte* row32 = (byte*)BmpData32.Scan0 + (y * BmpData32.Stride);
+                for (int x = 0; x < width * 4 && inArrayPos < inPutArray.Length; ++x)
+                    row32[x] = inPutArray[inArrayPos++];
+            }
+            Bmp32.UnlockBits(BmpData32);
+            return Bmp32;
+        }
     }
 }
