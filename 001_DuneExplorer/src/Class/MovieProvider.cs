@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Web;
-using MediaPortal.Configuration;
 
 namespace Dune_Explorer.Class {
     public class MovieProvider : BaseMovieProvider {

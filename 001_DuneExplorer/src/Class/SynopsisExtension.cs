@@ -5,9 +5,7 @@ using System.Drawing.Text;
 using System.IO;
 using System.Xml.Serialization;
 using AAImageLib;
-using Dune_Explorer.Lib;
 using Dune_Explorer.Properties;
-using TSLib.Layouter;
 
 namespace Dune_Explorer.Class
 {

@@ -11,7 +11,7 @@ using Dune_Explorer.Properties;
 
 namespace Dune_Explorer.Tools
 {
-    internal class ImageTools
+    internal static class ImageTools
     {
         /// <summary>
         /// Get an image file path
@@ -99,7 +99,7 @@ namespace Dune_Explorer.Tools
         /// </summary>
         /// <param name="imgToDuplicate">The <see cref="Image"/> object (can be <see cref="Bitmap"/>)</param>
         /// <returns>The duplicated image stored in a <see cref="Bitmap"/> object</returns>
-        public static Image DuplicateImage( Image imgToDuplicate )
+        public static Image DuplicateImage( this Image imgToDuplicate )
         {
             // Duplicate
             var bmp = new Bitmap( imgToDuplicate.Width, imgToDuplicate.Height );
@@ -185,7 +185,7 @@ namespace Dune_Explorer.Tools
         /// <param name="pb">Picturebox</param>
         /// <param name="sFile">Filename</param>
         /// <param name="quality">Image quality</param>
-        public static void SaveImage( PictureBox pb, string sFile, long quality )
+        public static void SaveImage( this PictureBox pb, string sFile, long quality )
         {
             SaveImage( pb.Image, sFile, quality );
         }
@@ -196,7 +196,7 @@ namespace Dune_Explorer.Tools
         /// <param name="img">The image</param>
         /// <param name="sFile">The file</param>
         /// <param name="quality">Picture quality</param>
-        public static void SaveImage( Image img, string sFile, long quality )
+        public static void SaveImage( this Image img, string sFile, long quality )
         {
             // Drawing into a 32bpp ARGB bitmap gives every saved image an alpha channel, whatever
             // the source pixel format. The source and destination have equal sizes, so the source
@@ -228,7 +228,7 @@ namespace Dune_Explorer.Tools
         /// <param name="bmp2">The second image</param>
         /// <returns>True if the two images are identical</returns>
         /// <seealso cref="http://stackoverflow.com/questions/563436/how-do-i-compare-two-bmp-bitmap-images-in-c-sharp"/>
-        public static bool CompareImages( Bitmap bmp1, Bitmap bmp2 )
+        public static bool CompareImages( this Bitmap bmp1, Bitmap bmp2 )
         {
             bool equals;
 
