@@ -48,7 +48,7 @@ namespace TmdbProvider
             var provider = this;
             var result = new List<IMovieInfoSearchResult>();
             var page = 0;
-            if ((type & SearchType.Movies) == SearchType.Movies)
+            if ((type & SearchType.Movie) == SearchType.Movie)
             {
                 while (true)
                 {

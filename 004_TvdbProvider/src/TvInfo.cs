@@ -193,7 +193,7 @@ namespace TvdbProvider
         /// <returns>The number of images available for the specified <see cref="ImageSelectionType" />.</returns>
         public int GetImageCount(ImageSelectionType type)
         {
-            if (type == ImageSelectionType.Cover)
+            if (type == ImageSelectionType.Poster)
             {
                 return _posterUrls.Count;
             }
@@ -217,7 +217,7 @@ namespace TvdbProvider
         public Image GetImage(ImageSelectionType type, int index)
         {
             var remotePath = string.Empty;
-            if (type == ImageSelectionType.Cover)
+            if (type == ImageSelectionType.Poster)
             {
                 // The index must be between 0 and GetImageCount(type) - 1. It indexes the list
                 // directly, so an index outside that range throws.
