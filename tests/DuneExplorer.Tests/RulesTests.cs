@@ -1,0 +1,45 @@
+using System.IO;
+using Dune_Explorer.Class;
+using Xunit;
+
+namespace DuneExplorer.Tests
+{
+    public class RulesTests
+    {
+        [Fact]
+        public void TheSearchTextIsTheFolderNameCleaned()
+        {
+            // As treeViewMovie_AfterSelect fills the search box, with the default parameters.
+            Assert.Equal("The Abyss ", "The_Abyss (1989)".ReplaceInvalidChars().RemoveParenthesis().RemoveInvalidTextParts());
+            Assert.Equal("Alien ", "Alien.[DVD]".ReplaceInvalidChars().RemoveParenthesis().RemoveInvalidTextParts());
+        }
+
+        [Fact]
+        public void AScanFindsTheFilmFoldersAndDuneFolderReadsBack()
+        {
+            var root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(root, "Alien"));
+            Directory.CreateDirectory(Path.Combine(root, "Avatar", "VIDEO_TS"));
+            File.WriteAllText(Path.Combine(root, "Alien", "alien.avi"), "");
+            var dune = new DuneFolder { icon_path = ".Icon.png", background_path = ".Background.jpg" };
+            dune.Save(Path.Combine(root, "Alien"));
+
+            var tree = new MovieTree(root);
+            Assert.Equal(2, tree.RootFolders.Count);
+            Assert.Equal(".Icon.png", tree.FindIconFilename(Path.Combine(root, "Alien")));
+            Assert.Equal(".Background.jpg", new DuneFolder(Path.Combine(root, "Alien", "dune_folder.txt")).background_path);
+        }
+
+        [Fact]
+        public void ScraperHelpersFollowTheirRules()
+        {
+            Assert.Equal("135", mUtils.TransformRuntime("2h15min"));
+            Assert.Equal("90", mUtils.TransformRuntime("90 min"));
+            Assert.Equal("", mUtils.TransformRuntime("n/a"));
+            Assert.Equal("One.\nTwo", mUtils.StripHTML("<b>One.</b><br>Two"));
+            Assert.Equal("Aaaa.", mUtils.TrimPlot("Aaaa. Bbbb cccc", 10));
+            Assert.Equal("Aaaa bbbb ...", mUtils.TrimPlot("Aaaa bbbb cccc", 9));
+            Assert.Equal("B", mUtils.GetRegexResult("<i>A</i><i>B</i>", "<i>(?<1>[^<]*)</i>", "", 1, false));
+        }
+    }
+}
