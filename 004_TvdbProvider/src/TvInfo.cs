@@ -203,7 +203,7 @@ namespace TvdbProvider
                 return _backgroundUrls.Count;
             }
 
-            // Any type other than Cover or Background reports no images, which matches GetImage
+            // Any type other than Poster or Background reports no images, which matches GetImage
             // returning null for those types.
             return 0;
         }
