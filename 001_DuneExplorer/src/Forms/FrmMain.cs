@@ -242,6 +242,7 @@ namespace Dune_Explorer.Forms
             treeViewMovie.Nodes.Clear();
 
             var c = new string(Path.DirectorySeparatorChar, 1);
+            treeViewMovie.PathSeparator = c;
             // A trailing separator is dropped because FullPath joins node texts with one. A root
             // of D:\Films\ would give D:\Films\\Action, while D:\Films gives D:\Films\Action.
             var rootNode = treeViewMovie.Nodes.Add(_mviTree.RootPath.EndsWith(c) ? _mviTree.RootPath.Substring(0, _mviTree.RootPath.Length - 1) : _mviTree.RootPath);

@@ -1,0 +1,128 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Dune_Explorer.Class;
+using Xunit;
+
+namespace DuneExplorer.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void TheStartReloadsTheLastScanAndListsProvidersAndTemplates()
+        {
+            var root = MainWindow.MakeFilms();
+            new DuneFolder { icon_path = ".Icon.png", background_path = ".Background.jpg" }.Save(Path.Combine(root, "Alien (1979)"));
+            new DuneFolder { icon_path = ".Icon.png" }.Save(Path.Combine(root, "Saga"));
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            using (var w = new MainWindow())
+            {
+                Assert.Equal(Color.Blue, w.Node(Path.Combine(root, "Alien (1979)")).ForeColor);
+                Assert.Equal(Color.Green, w.Node(Path.Combine(root, "Saga")).ForeColor);
+                Assert.Equal(Color.Red, w.Node(Path.Combine(root, "Avatar [DVD]")).ForeColor);
+                Assert.Equal(1, w.Node(Path.Combine(root, "Alien (1979)", "alien.avi")).ImageIndex);
+                Assert.Equal(2, w.Get<List<string>>("_cstrConfigFiles").Count);
+                Assert.Equal(new object[] { "None", "Frame" }, w.Get<ToolStripComboBox>("tscboTemplateIcon").Items.Cast<object>().ToArray());
+                Assert.Contains("XE Movie DEFAULT", w.Get<ToolStripComboBox>("tscboTemplateSynopsis").Items.Cast<object>().ToArray());
+            }
+        }
+
+        [Fact]
+        public void RefreshScansTheSameRootAgain()
+        {
+            var root = MainWindow.MakeFilms();
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            using (var w = new MainWindow())
+            {
+                Directory.CreateDirectory(Path.Combine(root, "Brazil"));
+                w.Click("tsbtnRefreshScan_Click");
+                Assert.Equal(Color.Red, w.Node(Path.Combine(root, "Brazil")).ForeColor);
+                Assert.Contains("Brazil", File.ReadAllText(MainWindow.ScanFile));
+            }
+        }
+
+        [Fact]
+        public void SelectingAFolderLoadsItsPartsAndCleansItsNameForTheSearch()
+        {
+            var root = MainWindow.MakeFilms();
+            var alien = Path.Combine(root, "Alien (1979)");
+            File.Copy(MainWindow.Picture(root, Color.Red, 40, 60), Path.Combine(alien, ".SynopsisIcon.png"));
+            File.Copy(MainWindow.Picture(root, Color.Red, 40, 60), Path.Combine(alien, ".Icon.png"));
+            File.Copy(MainWindow.Picture(root, Color.Green, 192, 108), Path.Combine(alien, ".Background.jpg"));
+            new DuneFolder { icon_path = ".Icon.png", background_path = ".Background.jpg" }.Save(alien);
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            using (var w = new MainWindow())
+            {
+                w.Select(alien);
+                Assert.Equal("Alien ", w.Get<TextBox>("tbxFindMovie").Text);
+                Assert.Equal(40, w.Get<Image>("_imgIcon").Width);
+                Assert.Equal(192, w.Get<PictureBox>("picSynopsis").Image.Width);
+                Assert.Null(w.Get<Image>("_imgJacket"));
+                Assert.False(w.Modified);
+            }
+        }
+
+        [Fact]
+        public void PicturesAreDroppedPastedCopiedAndRemoved()
+        {
+            var root = MainWindow.MakeFilms();
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            using (var w = new MainWindow())
+            {
+                w.Select(Path.Combine(root, "Alien (1979)"));
+                var f = w.Form;
+                var icon = w.Get<PictureBox>("picIcon");
+                var synopsis = w.Get<PictureBox>("picSynopsis");
+                var data = new DataObject(DataFormats.FileDrop, new[] { MainWindow.Picture(root, Color.Red, 50, 70) });
+                var p = f.PointToScreen(new Point(f.Width - icon.Width / 2, f.Height - synopsis.Height - icon.Height / 2));
+                w.Call("frmMain_DragDrop", f, new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(50, w.Get<Image>("_imgIcon").Width);
+                Assert.True(w.Modified);
+
+                data = new DataObject(DataFormats.FileDrop, new[] { MainWindow.Picture(root, Color.Green, 160, 90) });
+                p = f.PointToScreen(new Point(f.Width - synopsis.Width / 2, f.Height - synopsis.Height / 2));
+                w.Call("frmMain_DragDrop", f, new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(160, w.Get<Image>("_imgBackground").Width);
+
+                Clipboard.Clear();
+                w.Click("copyBackgroundImageToolStripMenuItem_Click");
+                Assert.True(Clipboard.ContainsImage());
+                // Mono hands back no bitmap from its clipboard: the paste takes a copied file.
+                Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { MainWindow.Picture(root, Color.Blue, 160, 90) });
+                w.Click("pasteImageAsPosterToolStripMenuItem_Click");
+                Assert.Equal(160, w.Get<Image>("_imgJacket").Width);
+                w.Click("removePosterImageToolStripMenuItem_Click");
+                Assert.Null(w.Get<Image>("_imgJacket"));
+                w.Click("removeImageToolStripMenuItem_Click");
+                Assert.Null(w.Get<Image>("_imgIcon"));
+            }
+        }
+
+        [Fact]
+        public void SaveWritesTheFolderFilesAndALauncherForASingleFilm()
+        {
+            var root = MainWindow.MakeFilms();
+            var alien = Path.Combine(root, "Alien (1979)");
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            using (var w = new MainWindow())
+            {
+                w.Select(alien);
+                w.Call("SetIcon", new Bitmap(MainWindow.Picture(root, Color.Red, 50, 70)));
+                w.Call("SetBackground", new Bitmap(MainWindow.Picture(root, Color.Green, 160, 90)));
+                w.Click("tsbtnSave_Click");
+
+                Assert.False(w.Modified);
+                foreach (var file in new[] { ".Icon.png", ".SynopsisIcon.png", ".Background.jpg", ".SynopsisBackground.png" })
+                    Assert.True(File.Exists(Path.Combine(alien, file)), file);
+                var dune = new DuneFolder(Path.Combine(alien, "dune_folder.txt"));
+                Assert.Equal(".Icon.png", dune.icon_path);
+                Assert.Equal(".Background.jpg", dune.background_path);
+                Assert.Equal("../alien.avi", new DuneFolder(Path.Combine(alien, "__MOVIE_LAUNCHER", "dune_folder.txt")).media_url);
+                Assert.Equal(Color.Blue, w.Node(alien).ForeColor);
+                Assert.Equal(".Background.jpg", SynopsisExtension.LoadXml<MovieTree>(MainWindow.ScanFile).FindBackgroundFilename(alien));
+            }
+        }
+    }
+}
