@@ -86,6 +86,15 @@ namespace DuneExplorer.Tests
             Get<TreeView>("treeViewMovie").SelectedNode = Node(path);
         }
 
+        /// <summary>Pumps the window's messages until the condition holds, at most 30 seconds.</summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(30);
+            while (!condition() && DateTime.Now < end)
+                Application.DoEvents();
+            Xunit.Assert.True(condition());
+        }
+
         public bool Modified
         {
             get { return Get<ToolStripStatusLabel>("tStripModifiedLabel").Visible; }

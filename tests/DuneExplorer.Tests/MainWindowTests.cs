@@ -1,9 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Reflection;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Dune_Explorer.Class;
+using Dune_Explorer.Forms;
+using Dune_Explorer.Properties;
 using Xunit;
 
 namespace DuneExplorer.Tests
@@ -122,6 +128,80 @@ namespace DuneExplorer.Tests
                 Assert.Equal("../alien.avi", new DuneFolder(Path.Combine(alien, "__MOVIE_LAUNCHER", "dune_folder.txt")).media_url);
                 Assert.Equal(Color.Blue, w.Node(alien).ForeColor);
                 Assert.Equal(".Background.jpg", SynopsisExtension.LoadXml<MovieTree>(MainWindow.ScanFile).FindBackgroundFilename(alien));
+            }
+        }
+
+        [Fact]
+        public void SearchingListsTheTickedProvidersResultsAndTheAddButtonsFillEachPart()
+        {
+            var root = MainWindow.MakeFilms();
+            var alien = Path.Combine(root, "Alien (1979)");
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            Settings.Default.UserProviders = new StringCollection { "Local Films", "TheMovieDB.org" };
+            using (var w = new MainWindow())
+            {
+                w.Get<List<string>>("_cstrConfigFiles").Add(XmlProviderTests.MakeSite());
+                w.Select(alien);
+                var movie = w.Get<CheckBox>("checkBoxMovie");
+                w.Get<CheckBox>("checkBoxTv").Checked = false;
+                movie.Checked = false;
+                Assert.True(movie.Checked);
+
+                var box = w.Get<TextBox>("tbxFindMovie");
+                var searching = w.Get<BackgroundWorker>("bkgWorkerSearchMovie");
+                box.Text = "";
+                w.Click("btnFindMovie_Click");
+                Assert.False(searching.IsBusy);
+                box.Text = "alien";
+                w.Call("tbxFindMovie_KeyDown", box, new KeyEventArgs(Keys.Enter));
+                MainWindow.WaitFor(() => !searching.IsBusy && box.Enabled);
+
+                var items = w.Get<ListView>("lstMovies").Items.Cast<ListViewItem>().ToList();
+                Assert.Equal(new[] { "Local Films", "Local Films", "Local Films", "TheMovieDB.org" }, items.Select(i => i.SubItems[1].Text).OrderBy(t => t));
+                Assert.Equal("4 result(s) found", w.Get<ToolStripStatusLabel>("tStripStatusLabel").Text);
+                items.Single(i => i.Text == "Aliens").Selected = true;
+                Assert.True(w.Get<Button>("btnAddAll").Enabled);
+
+                w.Click("btnAddAll_Click");
+                Assert.Equal(104, w.Get<Image>("_imgIcon").Width);
+                Assert.Equal(104, w.Get<Image>("_imgJacket").Width);
+                Assert.Equal(105, w.Get<Image>("_imgBackground").Width);
+                Assert.Equal("Aliens", w.Get<Synopsis>("_currentSyno").Title);
+                Assert.True(w.Modified);
+                foreach (var part in new[] { "_imgIcon", "_imgJacket", "_imgBackground", "_currentSyno" })
+                    w.Set(part, null);
+                w.Click("btnAddIcon_Click");
+                w.Click("btnAddSynopsisImage_Click");
+                w.Click("btnAddSynopsisBackground_Click");
+                w.Click("btnAddSynopsisText_Click");
+                Assert.Equal(104, w.Get<Image>("_imgIcon").Width);
+                Assert.Equal(104, w.Get<Image>("_imgJacket").Width);
+                Assert.Equal(105, w.Get<Image>("_imgBackground").Width);
+                Assert.Equal("1986", w.Get<Synopsis>("_currentSyno").Year);
+                w.Set("_currentSyno", null);
+                w.Click("btnAddSynopsisAll_Click");
+                Assert.Equal("She goes back.", w.Get<Synopsis>("_currentSyno").Plot);
+
+                w.Click("saveImagesToolStripMenuItem_Click");
+                Assert.Equal("Aliens", SynopsisExtension.LoadXml<Synopsis>(Path.Combine(alien, ".SynopsisText.xml")).Title);
+                Assert.True(File.Exists(Path.Combine(alien, ".SynopsisPoster.png")));
+            }
+        }
+
+        [Fact]
+        public void APictureIsChosenByDoubleClickAmongSeveral()
+        {
+            var provider = MovieProviderFactory.Create(XmlProviderTests.MakeSite());
+            var info = provider.Search("alien", SearchType.Movie)[0].GetMovieInfo("en");
+            using (var choice = new frmImageSelection(ImageSelectionType.Poster, info, "Posters"))
+            {
+                choice.Show();
+                var pictures = (FlowLayoutPanel)choice.Controls.Find("flpImages", true)[0];
+                MainWindow.WaitFor(() => pictures.Controls.Count == 2);
+                typeof(frmImageSelection).GetMethod("Picture_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(choice, new object[] { pictures.Controls[1], EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, choice.DialogResult);
+                Assert.Equal(102, choice.ImgSelection.Width);
             }
         }
     }

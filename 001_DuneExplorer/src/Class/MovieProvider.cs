@@ -471,7 +471,7 @@ namespace Dune_Explorer.Class {
                                 var match = reg.Matches(sResult)[0];
 
                                 // Add result to the list
-                                var result = new MovieInfoSearchResult(this, match.Groups[0].Value, sUrl);
+                                var result = new MovieInfoSearchResult(this, match.Groups[1].Value, sUrl);
 
                                 Dbg("Add title '" + sStringSearch + "' to result list");
                                 ret.Add(result);

@@ -207,7 +207,7 @@ namespace Dune_Explorer.Class
         public string RegExp_BackgroundLink;
 
         //--- Other stuffs
-        [XmlAttribute("maxresult", typeof(int))]
+        [XmlAttribute("maxresult")]
         public int MaxResult = 15;
 
         [XmlElement("regexp_originaltitle", typeof(string))]
@@ -229,7 +229,7 @@ namespace Dune_Explorer.Class
         /// <summary>
         /// Defaults to 2 when the ratingrate attribute is absent.
         /// </summary>
-        [XmlAttribute("ratingrate", typeof(float))]
+        [XmlAttribute("ratingrate")]
         public float RatingRate = 2;
 
         [XmlElement("regexp_genres", typeof(string))]

@@ -1,0 +1,90 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Dune_Explorer.Class;
+using Xunit;
+
+namespace DuneExplorer.Tests
+{
+    public class XmlProviderTests
+    {
+        /// <summary>
+        /// Copies the local site of Site/ to a temporary folder, points its file:// links there,
+        /// draws its pictures, and gives the path of its .dll.ini.
+        /// </summary>
+        internal static string MakeSite()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Site")))
+                File.WriteAllText(Path.Combine(folder, Path.GetFileName(file)), File.ReadAllText(file).Replace("SITE", new Uri(folder).AbsoluteUri));
+            var pictures = new[] { "alien_small", "alien_1", "alien_2", "alien_fanart", "aliens_cover", "aliens_fanart" };
+            for (var i = 0; i < pictures.Length; i++)
+                File.Move(MainWindow.Picture(folder, Color.FromArgb(40 * i, 0, 0), 100 + i, 150), Path.Combine(folder, pictures[i] + ".png"));
+            return Path.Combine(folder, "Local.dll.ini");
+        }
+
+        [Fact]
+        public void AnXmlProviderSearchesPagesAndReadsAFilmPage()
+        {
+            var provider = MovieProviderFactory.Create(MakeSite());
+            Assert.Equal("Local Films", provider.Name);
+
+            // the next page is followed until the search's own limit of three
+            var results = provider.Search("alien", SearchType.Movie);
+            Assert.Equal(new[] { "Alien", "Aliens", "Alien 3" }, results.Select(r => r.Title));
+            Assert.All(results, r => Assert.Equal("Local Films", r.ProviderName));
+
+            // a search that lands straight on a film page
+            Assert.Equal("The Abyss", Assert.Single(provider.Search("the abyss", SearchType.Movie)).Title);
+
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            IMovieInfo info;
+            try
+            {
+                info = results[0].GetMovieInfo("en");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal("Alien", info.Title);
+            Assert.Equal("Alien, le huitième passager", info.OriginalTitle);
+            Assert.Equal("1979", info.Year);
+            Assert.Equal("117", info.Runtime);
+            Assert.Equal("In deep space, the crew of the Nostromo wakes to a signal.", info.Plot);
+            Assert.Equal(new[] { "Horror", "Science fiction" }, info.Genres);
+            Assert.Equal(new[] { "Ridley Scott" }, info.Directors);
+            Assert.Equal(new[] { "Sigourney Weaver", "Tom Skerritt" }, info.Actors);
+            Assert.Equal("17", info.Rating);
+            // the cover page lists two posters
+            Assert.Equal(2, info.GetImageCount(ImageSelectionType.Poster));
+            using (var poster = info.GetImage(ImageSelectionType.Poster, 1))
+                Assert.Equal(102, poster.Width);
+            using (var background = info.GetImage(ImageSelectionType.Background, 0))
+                Assert.Equal(103, background.Width);
+        }
+
+        [Fact]
+        public void ScraperRulesForRatingsAndSeveralMatches()
+        {
+            Assert.Equal("A, B", mUtils.GetRegexResult("<i>A</i><i>B</i>", "<i>([^<]*)</i>", true));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // the dot is made a comma before parsing, so a comma culture reads 7.5
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                Assert.Equal("15", mUtils.TransformRating("7.5", 2));
+                Assert.Equal("0", mUtils.TransformRating("n/a", 2));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+}
