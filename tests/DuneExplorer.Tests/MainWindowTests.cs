@@ -204,5 +204,37 @@ namespace DuneExplorer.Tests
                 Assert.Equal(102, choice.ImgSelection.Width);
             }
         }
+
+        [Fact]
+        public void ParametersListTheProvidersAndOkWritesUserConfig()
+        {
+            using (var w = new MainWindow())
+            using (var parameters = new frmParameters(new List<string>(w.Get<List<string>>("_cstrConfigFiles")) { XmlProviderTests.MakeSite() }))
+            {
+                parameters.Show();
+                var providers = (ListView)parameters.Controls.Find("lstUserProviders", true)[0];
+                Assert.Equal(new[] { "Local Films", "TheMovieDB.org", "TheTVDB.com" }, providers.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                foreach (ListViewItem item in providers.Items)
+                    item.Checked = item.Text == "Local Films";
+                var quality = (TrackBar)parameters.Controls.Find("trackBarImageQuality", true)[0];
+                var before = quality.Value;
+                quality.Value = 55;
+                try
+                {
+                    typeof(frmParameters).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(parameters, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, parameters.DialogResult);
+                    var config = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(FrmMain).Assembly.Location), "user.config"));
+                    Assert.Contains("<value>55</value>", config);
+                    Assert.Contains("<string>Local Films</string>", config);
+                    Assert.DoesNotContain("<string>TheTVDB.com</string>", config);
+                }
+                finally
+                {
+                    Settings.Default.JpgImageQuality = before;
+                    Settings.Default.UserProviders = new StringCollection { "TheMovieDB.org", "TheTVDB.com" };
+                    Settings.Default.Save();
+                }
+            }
+        }
     }
 }
