@@ -236,5 +236,107 @@ namespace DuneExplorer.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ChoosingTemplatesRedrawsThePicturesAndKeepsTheChoice()
+        {
+            var root = MainWindow.MakeFilms();
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            using (var w = new MainWindow())
+            {
+                w.Select(Path.Combine(root, "Alien (1979)"));
+                w.Call("SetIcon", new Bitmap(MainWindow.Picture(root, Color.Red, 50, 70)));
+                w.Call("SetPoster", new Bitmap(MainWindow.Picture(root, Color.Red, 50, 70)));
+                try
+                {
+                    // "Frame" puts the art at x 25, "None" centres it from x 43
+                    w.Get<ToolStripComboBox>("tscboTemplateIcon").SelectedItem = "Frame";
+                    Assert.Equal(Color.Red.ToArgb(), ((Bitmap)w.Get<PictureBox>("picIcon").Image).GetPixel(30, 150).ToArgb());
+                    Assert.Equal("Frame", Settings.Default.UserDefaultIconTemplate);
+                }
+                finally
+                {
+                    Settings.Default.UserDefaultIconTemplate = "None";
+                    Settings.Default.Save();
+                }
+                var synopses = w.Get<ToolStripComboBox>("tscboTemplateSynopsis");
+                synopses.SelectedItem = null;
+                w.Get<PictureBox>("picSynopsis").Image = null;
+                synopses.SelectedItem = "XE Movie DEFAULT";
+                Assert.Equal(1920, w.Get<PictureBox>("picSynopsis").Image.Width);
+            }
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void TheEditedSynopsisIsSavedAndReloadedWithItsFontsColoursAndTracks()
+        {
+            var root = MainWindow.MakeFilms();
+            var alien = Path.Combine(root, "Alien (1979)");
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            using (var w = new MainWindow())
+            {
+                w.Select(alien);
+                using (var editor = new frmEditSynopsis(w.Get<TemplateSynopsis>("_tplSynopsis").GetTemplate("XE Movie DEFAULT"), null))
+                {
+                    editor.Show();
+                    var edit = typeof(frmEditSynopsis);
+                    Find<TextBox>(editor, "tbxTitle").Text = "Alien";
+                    Find<TextBox>(editor, "tbxPlot").Text = "In space.";
+                    edit.GetMethod("UpdateFont", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { Find<TextBox>(editor, "tbxTitle"), new Font("DejaVu Sans", 30, FontStyle.Bold) });
+                    edit.GetMethod("UpdateColor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { Find<TextBox>(editor, "tbxPlot"), Color.Yellow });
+                    var audios = Find<ListView>(editor, "lstAudios");
+                    audios.Items.Add(new ListViewItem(new[] { "English", "DTS" }));
+                    audios.Items.Add(new ListViewItem(new[] { "German", "AC3" })).Selected = true;
+                    edit.GetMethod("btnRemoveAudio_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                    Find<ListView>(editor, "lstSubtitles").Items.Add("French");
+                    edit.GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                    w.Set("_currentSyno", editor.Synopsis);
+                }
+                w.Call("SetPoster", new Bitmap(MainWindow.Picture(root, Color.Red, 50, 70)));
+                w.Click("saveDuneMediaToolStripMenuItem_Click");
+
+                w.Select(root);
+                w.Select(alien);
+                var synopsis = w.Get<Synopsis>("_currentSyno");
+                Assert.Equal("Alien", synopsis.Title);
+                Assert.Equal(30, synopsis.TitleFont.FontSize);
+                Assert.Equal("Bold", synopsis.TitleFont.FontStyle);
+                Assert.Null(synopsis.YearFont);
+                Assert.Equal(Color.Yellow.ToArgb(), synopsis.PlotFont.FontColor.Color.ToArgb());
+                Assert.Equal("DTS", Assert.Single(synopsis.VideoInfo.AudioLanguages).AudioFormat);
+                Assert.Equal(new[] { "French" }, synopsis.VideoInfo.SubtitlesLanguage.Language);
+            }
+        }
+
+        [Fact]
+        public void AMassUpdateRedrawsEverySavedFolderBelowWithTheChosenTemplates()
+        {
+            var root = MainWindow.MakeFilms();
+            new MovieTree(root).SaveXml(MainWindow.ScanFile);
+            using (var w = new MainWindow())
+            {
+                foreach (var film in new[] { Path.Combine(root, "Saga", "Part 1"), Path.Combine(root, "Saga", "Part 2") })
+                {
+                    w.Select(film);
+                    w.Call("SetIcon", new Bitmap(MainWindow.Picture(root, Color.Red, 50, 70)));
+                    w.Call("SetPoster", new Bitmap(MainWindow.Picture(root, Color.Red, 50, 70)));
+                    w.Set("_currentSyno", new Synopsis { Title = "Part" });
+                    w.Click("tsbtnSave_Click");
+                    File.Delete(Path.Combine(film, ".Background.jpg"));
+                }
+                w.Select(Path.Combine(root, "Saga"));
+                w.Call("templateMassiveUpdate", w.Node(Path.Combine(root, "Saga")), "Frame", "XE Movie DEFAULT", FrmMain.TemplateMassUpdateType.Both);
+
+                using (var icon = new Bitmap(Path.Combine(root, "Saga", "Part 2", ".Icon.png")))
+                    Assert.Equal(Color.Red.ToArgb(), icon.GetPixel(30, 150).ToArgb());
+                using (var synopsis = new Bitmap(Path.Combine(root, "Saga", "Part 1", ".Background.jpg")))
+                    Assert.Equal(1920, synopsis.Width);
+            }
+        }
     }
 }
