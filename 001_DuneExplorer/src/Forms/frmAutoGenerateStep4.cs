@@ -238,7 +238,11 @@ namespace Dune_Explorer.Forms
             var tv = new TreeView
                          {
                              HideSelection = false,
-                             ImageList = _imageListTreeview
+                             ImageList = _imageListTreeview,
+                             PathSeparator = Path.DirectorySeparatorChar.ToString(),
+                             // Nodes without a colour of their own are the movie files that
+                             // GenererDuneFolders counts; Mono hands them the view's colour.
+                             ForeColor = Color.Black
                          };
             // A single trailing separator is removed from the root label. For example, "D:\" shows
             // as "D:", while "D:\Movies" is unchanged.
@@ -668,6 +672,12 @@ namespace Dune_Explorer.Forms
 
         private void UpdateDuneFolders(MovieTree mviTree)
         {
+            // The tree view is built on the UI thread, like every other control of this step.
+            if (InvokeRequired)
+            {
+                Invoke(new MovieTreeDelegate(UpdateDuneFolders), new object[] { mviTree });
+                return;
+            }
             TreeView tv = GetTreeview(mviTree);
 
             int iconWidth, backgroundWidth;
