@@ -61,7 +61,7 @@ public class PortableSettingsProvider: SettingsProvider
 
         // UserSettingsInAppFolder must exist in the requested collection; if it is missing, the
         // indexer lookup fails before any file is read.
-        if (svc["UserSettingsInAppFolder"].SerializedValue.ToString() == "True")
+        if (svc["UserSettingsInAppFolder"].PropertyValue.ToString() == "True")
         {
             filename = Path.Combine(GetAppPath(), GetSettingsFilename());
         }
@@ -104,8 +104,7 @@ public class PortableSettingsProvider: SettingsProvider
         
         string filename;
 
-        // PropertyValue is compared here while the read path compares SerializedValue; both are
-        // expected to render a true value as "True".
+        // Both paths compare PropertyValue: Mono leaves SerializedValue empty for a default value.
         if (svCol["UserSettingsInAppFolder"].PropertyValue.ToString() == "True")
         {
             filename = Path.Combine(GetAppPath(), GetSettingsFilename());

@@ -191,7 +191,8 @@ namespace WatTmdb.V3
 
         private static bool Matches(string text, string search)
         {
-            return text != null && text.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0;
+            // like the server, the words are searched without the spaces around them
+            return text != null && text.IndexOf(search.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         /// <summary>

@@ -103,7 +103,7 @@ namespace WatTvdb.V1
 
         public List<TvdbSeriesSearchItem> SearchSeries(string title)
         {
-            return _catalogue.Series.Where(s => s.SeriesName.IndexOf(title, StringComparison.OrdinalIgnoreCase) >= 0)
+            return _catalogue.Series.Where(s => s.SeriesName.IndexOf(title.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)
                              .Select(s => new TvdbSeriesSearchItem
                              {
                                  seriesid = s.id,

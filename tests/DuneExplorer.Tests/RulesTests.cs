@@ -1,5 +1,6 @@
 using System.IO;
 using Dune_Explorer.Class;
+using Dune_Explorer.Properties;
 using Xunit;
 
 namespace DuneExplorer.Tests
@@ -40,6 +41,24 @@ namespace DuneExplorer.Tests
             Assert.Equal("Aaaa.", mUtils.TrimPlot("Aaaa. Bbbb cccc", 10));
             Assert.Equal("Aaaa bbbb ...", mUtils.TrimPlot("Aaaa bbbb cccc", 9));
             Assert.Equal("B", mUtils.GetRegexResult("<i>A</i><i>B</i>", "<i>(?<1>[^<]*)</i>", "", 1, false));
+        }
+
+        [Fact]
+        public void SettingsAreSavedBesideTheProgramAndReadBack()
+        {
+            var before = Settings.Default.UserLanguage;
+            Settings.Default.UserLanguage = "de-DE";
+            Settings.Default.Save();
+            try
+            {
+                // a new instance reads user.config again, as the next start does
+                Assert.Equal("de-DE", new Settings().UserLanguage);
+            }
+            finally
+            {
+                Settings.Default.UserLanguage = before;
+                Settings.Default.Save();
+            }
         }
     }
 }
