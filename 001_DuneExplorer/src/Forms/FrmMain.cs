@@ -2098,7 +2098,7 @@ namespace Dune_Explorer.Forms
             {
                 if (treeViewMovie.SelectedNode != null && File.Exists(Path.Combine(treeViewMovie.SelectedNode.FullPath, "dune_folder.txt")))
                 {
-                    Process.Start(Path.Combine(treeViewMovie.SelectedNode.FullPath, "dune_folder.txt"));
+                    ShellTools.Open(Path.Combine(treeViewMovie.SelectedNode.FullPath, "dune_folder.txt"));
                 }
             }
             catch (Exception exception)
@@ -2137,7 +2137,7 @@ namespace Dune_Explorer.Forms
         {
             try
             {
-                Process.Start(Path.Combine(Application.StartupPath, Settings.Default.IconsTemplateFolder));
+                ShellTools.Open(Path.Combine(Application.StartupPath, Settings.Default.IconsTemplateFolder));
             }
             catch (Exception exception)
             {
@@ -2149,7 +2149,7 @@ namespace Dune_Explorer.Forms
         {
             try
             {
-                Process.Start(Path.Combine(Application.StartupPath, Settings.Default.SynopsisTemplateFolder));
+                ShellTools.Open(Path.Combine(Application.StartupPath, Settings.Default.SynopsisTemplateFolder));
             }
             catch (Exception exception)
             {
@@ -2162,7 +2162,7 @@ namespace Dune_Explorer.Forms
         {
             try
             {
-                Process.Start(Path.Combine(Application.StartupPath, Settings.Default.ProvidersFolder));
+                ShellTools.Open(Path.Combine(Application.StartupPath, Settings.Default.ProvidersFolder));
             }
             catch (Exception exception)
             {
@@ -2340,7 +2340,7 @@ namespace Dune_Explorer.Forms
         {
             try
             {
-                Process.Start(treeViewMovie.SelectedNode.FullPath);
+                ShellTools.Open(treeViewMovie.SelectedNode.FullPath);
             }
             catch (Exception exception)
             {
@@ -2371,8 +2371,8 @@ namespace Dune_Explorer.Forms
         private void documentationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Choosing different url depending on language selection, fallback mpcclub
-            if (Settings.Default.UserLanguage == "fr-FR") Process.Start("http://www.homecinema-fr.com/forum/viewtopic.php?f=1182&t=29935947");
-            else Process.Start("http://www.mpcclub.com/forum/showthread.php?t=23178");
+            if (Settings.Default.UserLanguage == "fr-FR") ShellTools.Open("http://www.homecinema-fr.com/forum/viewtopic.php?f=1182&t=29935947");
+            else ShellTools.Open("http://www.mpcclub.com/forum/showthread.php?t=23178");
         }
 
         /// <summary>
@@ -2640,12 +2640,12 @@ namespace Dune_Explorer.Forms
 
         private void visitObmeRixToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.media-tools.example/");
+            ShellTools.Open("http://www.media-tools.example/");
         }
 
         private void toolStripButtonVisitRALVATO_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.media-tools.example/");
+            ShellTools.Open("http://www.media-tools.example/");
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ namespace Dune_Explorer.Forms
 {
     using System;
     using System.ComponentModel;
-    using System.Diagnostics;
+    using Dune_Explorer.Tools;
     using System.Drawing;
     using System.Linq;
     using System.Reflection;
@@ -36,22 +36,22 @@ namespace Dune_Explorer.Forms
         private void lnkTvixie_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Passing a URL opens it in the default browser.
-            Process.Start("http://www.tvixie.com/");
+            ShellTools.Open("http://www.tvixie.com/");
         }
 
         private void lnkHCFR_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://www.homecinema-fr.com/");
+            ShellTools.Open("http://www.homecinema-fr.com/");
         }
 
         private void lnkHDFrance_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://forum.hdfrance.fr/");
+            ShellTools.Open("http://forum.hdfrance.fr/");
         }
 
         private void lnkZIA_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://dune-explorer.example/");
+            ShellTools.Open("http://dune-explorer.example/");
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Dune_Explorer.Forms
         /// </summary>
         private void lnkOSL_Click(object sender, EventArgs e)
         {
-            Process.Start("http://opensource.org/licenses/OSL-3.0");
+            ShellTools.Open("http://opensource.org/licenses/OSL-3.0");
         }
 
         protected override void Dispose(bool disposing)
