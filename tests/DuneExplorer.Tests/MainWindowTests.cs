@@ -42,6 +42,7 @@ namespace DuneExplorer.Tests
             new MovieTree(root).SaveXml(MainWindow.ScanFile);
             using (var w = new MainWindow())
             {
+                w.Select(Path.Combine(root, "Alien (1979)"));
                 Directory.CreateDirectory(Path.Combine(root, "Brazil"));
                 w.Click("tsbtnRefreshScan_Click");
                 Assert.Equal(Color.Red, w.Node(Path.Combine(root, "Brazil")).ForeColor);

@@ -239,6 +239,8 @@ namespace Dune_Explorer.Forms
         private void FillTreeview()
         {
             treeViewMovie.BeginUpdate();
+            // Mono keeps a removed node selected, and its FullPath then throws.
+            treeViewMovie.SelectedNode = null;
             treeViewMovie.Nodes.Clear();
 
             var c = new string(Path.DirectorySeparatorChar, 1);
