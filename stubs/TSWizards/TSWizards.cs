@@ -33,11 +33,10 @@ namespace TSWizards
 
         public bool IsFinished { get; set; }
 
-        public string StepDescription
-        {
-            get { return Description.Text; }
-            set { Description.Text = value; }
-        }
+        /// <summary>
+        /// A text of its own; the Description label keeps what the step's resources give it.
+        /// </summary>
+        public string StepDescription { get; set; }
 
         public BaseWizard Wizard { get; internal set; }
 

@@ -339,5 +339,39 @@ namespace DuneExplorer.Tests
                     Assert.Equal(1920, synopsis.Width);
             }
         }
+
+        [Fact]
+        public void FoldersFilesAndLinksAreHandedToXdgOpen()
+        {
+            var bin = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(bin);
+            var log = Path.Combine(bin, "opened");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + log + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                var root = MainWindow.MakeFilms();
+                var alien = Path.Combine(root, "Alien (1979)");
+                new MovieTree(root).SaveXml(MainWindow.ScanFile);
+                using (var w = new MainWindow())
+                {
+                    w.Select(alien);
+                    w.Click("openInExplorerToolStripMenuItem_Click");
+                    w.Click("providersToolStripMenuItem_Click");
+                    w.Click("documentationToolStripMenuItem_Click");
+                    MainWindow.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == 3);
+                    var opened = File.ReadAllLines(log);
+                    Assert.Contains(alien, opened);
+                    Assert.Contains(Path.Combine(Application.StartupPath, "Providers"), opened);
+                    Assert.Contains(opened, line => line.StartsWith("http://"));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
     }
 }
