@@ -13,6 +13,16 @@ namespace DuneExplorer.Tests
             // As treeViewMovie_AfterSelect fills the search box, with the default parameters.
             Assert.Equal("The Abyss ", "The_Abyss (1989)".ReplaceInvalidChars().RemoveParenthesis().RemoveInvalidTextParts());
             Assert.Equal("Alien ", "Alien.[DVD]".ReplaceInvalidChars().RemoveParenthesis().RemoveInvalidTextParts());
+            // with the parameter on, the ignored words go, the longer ones first
+            Settings.Default.RemoveInvalidSearchTextParts = true;
+            try
+            {
+                Assert.Equal("Alien ", "Alien.DVDRiP".ReplaceInvalidChars().RemoveParenthesis().RemoveInvalidTextParts());
+            }
+            finally
+            {
+                Settings.Default.RemoveInvalidSearchTextParts = false;
+            }
         }
 
         [Fact]
