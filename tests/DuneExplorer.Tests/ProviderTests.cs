@@ -9,8 +9,7 @@ namespace DuneExplorer.Tests
     {
         internal static string Plugin(string name)
         {
-            return Path.GetFullPath(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory,
-                "../../../../../001_DuneExplorer/bin/Debug/net48/Providers", name));
+            return Path.Combine(MainWindow.ProgramFolder, "Providers", name);
         }
 
         [Fact]

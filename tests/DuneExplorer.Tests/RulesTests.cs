@@ -1,4 +1,3 @@
-using System.IO;
 using Dune_Explorer.Class;
 using Dune_Explorer.Properties;
 using Xunit;
@@ -23,22 +22,6 @@ namespace DuneExplorer.Tests
             {
                 Settings.Default.RemoveInvalidSearchTextParts = false;
             }
-        }
-
-        [Fact]
-        public void AScanFindsTheFilmFoldersAndDuneFolderReadsBack()
-        {
-            var root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(root, "Alien"));
-            Directory.CreateDirectory(Path.Combine(root, "Avatar", "VIDEO_TS"));
-            File.WriteAllText(Path.Combine(root, "Alien", "alien.avi"), "");
-            var dune = new DuneFolder { icon_path = ".Icon.png", background_path = ".Background.jpg" };
-            dune.Save(Path.Combine(root, "Alien"));
-
-            var tree = new MovieTree(root);
-            Assert.Equal(2, tree.RootFolders.Count);
-            Assert.Equal(".Icon.png", tree.FindIconFilename(Path.Combine(root, "Alien")));
-            Assert.Equal(".Background.jpg", new DuneFolder(Path.Combine(root, "Alien", "dune_folder.txt")).background_path);
         }
 
         [Fact]

@@ -56,7 +56,6 @@ namespace Dune_Explorer.Class
         [XmlIgnore]
         public Font Font
         {
-            get { return new Font(FontFamily, FontSize, (FontStyle)Enum.Parse(typeof(FontStyle), FontStyle, true), GraphicsUnit.Pixel); }
             set
             {
                 FontFamily = value.FontFamily.Name;
