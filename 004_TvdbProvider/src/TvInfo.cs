@@ -104,11 +104,10 @@ namespace TvdbProvider
             {
                 var genres = new List<string>();
                 // A missing or empty genre string gives an empty list. Otherwise the
-                // pipe-separated text is split as it stands, so "|Drama|Comedy|" yields empty
-                // first and last entries.
+                // pipe-separated text is split without its empty entries, so "|Drama|Comedy|" gives two.
                 if (!string.IsNullOrEmpty(_seriesFull.Series.Genre))
                 {
-                    genres.AddRange(_seriesFull.Series.Genre.Split('|'));
+                    genres.AddRange(_seriesFull.Series.Genre.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries));
                 }
                 return genres;
             }

@@ -199,6 +199,8 @@ namespace DuneExplorer.Tests
                 choice.Show();
                 var pictures = (FlowLayoutPanel)choice.Controls.Find("flpImages", true)[0];
                 MainWindow.WaitFor(() => pictures.Controls.Count == 2);
+                // each picture shows in its own box, in the order loaded
+                Assert.Equal(new[] { 101, 102 }, pictures.Controls.Cast<PictureBox>().Select(p => p.Image.Width));
                 typeof(frmImageSelection).GetMethod("Picture_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(choice, new object[] { pictures.Controls[1], EventArgs.Empty });
                 Assert.Equal(DialogResult.OK, choice.DialogResult);

@@ -68,7 +68,7 @@ namespace DuneExplorer.Tests
             Assert.Equal("2002", info.Year);
             Assert.Equal(new[] { "Joss Whedon", "Tim Minear" }, info.Directors);
             Assert.Equal(new[] { "Nathan Fillion", "Gina Torres" }, info.Actors);
-            Assert.Contains("Drama", info.Genres);
+            Assert.Equal(new[] { "Drama", "Science-Fiction" }, info.Genres);
             // poster, graphical series and season banners are posters; the rest are backgrounds
             Assert.Equal(3, info.GetImageCount(ImageSelectionType.Poster));
             Assert.Equal(2, info.GetImageCount(ImageSelectionType.Background));

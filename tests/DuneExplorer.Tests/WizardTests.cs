@@ -24,7 +24,9 @@ namespace DuneExplorer.Tests
                 // what steps 2 and 3 offer first: the choices made the last time
                 Settings.Default.UserWizardPosterProvider = Settings.Default.UserWizardPlotProvider = Settings.Default.UserWizardBackgroundProvider = "Local Films";
                 Settings.Default.UserDefaultIconTemplate = "Frame";
-                Settings.Default.UserImageFormat = "png";
+                // icon and picture formats differ: each file takes its own
+                Settings.Default.UserImageFormat = "jpg";
+                Settings.Default.UserIconFormat = "png";
                 try
                 {
                     wizard.Show();
@@ -40,7 +42,6 @@ namespace DuneExplorer.Tests
                 finally
                 {
                     Settings.Default.UserDefaultIconTemplate = "None";
-                    Settings.Default.UserImageFormat = "jpg";
                     Settings.Default.Save();
                 }
             }
@@ -48,13 +49,13 @@ namespace DuneExplorer.Tests
             // the search for "Alien (1979)" was cut at the bracket to "alien": its first result has two posters, the first is taken
             using (var icon = new Bitmap(Path.Combine(alien, ".SynopsisIcon.png")))
                 Assert.Equal(101, icon.Width);
-            foreach (var file in new[] { ".Icon.png", ".Background.png", ".SynopsisPoster.png", ".SynopsisBackground.png", "dune_folder.txt" })
+            foreach (var file in new[] { ".Icon.png", ".Background.jpg", ".SynopsisPoster.png", ".SynopsisBackground.png", "dune_folder.txt" })
                 Assert.True(File.Exists(Path.Combine(alien, file)), file);
             Assert.Equal("Alien", SynopsisExtension.LoadXml<Synopsis>(Path.Combine(alien, ".SynopsisText.xml")).Title);
-            Assert.Equal(".Background.png", new DuneFolder(Path.Combine(alien, "dune_folder.txt")).background_path);
+            Assert.Equal(".Background.jpg", new DuneFolder(Path.Combine(alien, "dune_folder.txt")).background_path);
             // a folder with artwork is left as it was, and folders above get their dune_folder.txt
-            Assert.False(File.Exists(Path.Combine(done, ".Background.png")));
-            Assert.False(File.Exists(Path.Combine(root, "Saga", ".Background.png")));
+            Assert.False(File.Exists(Path.Combine(done, ".Background.jpg")));
+            Assert.False(File.Exists(Path.Combine(root, "Saga", ".Background.jpg")));
             Assert.True(File.Exists(Path.Combine(root, "Saga", "dune_folder.txt")));
         }
     }

@@ -49,6 +49,7 @@ namespace Dune_Explorer.Forms
         private ImageList _imageListTreeview;
         private string _strBackgroundProvider;
         private string _strDefaultFolder;
+        private string _strIconFormat;
         private string _strIconTemplate;
         private string _strImageFormat;
         private string _strPlotProvider;
@@ -193,6 +194,7 @@ namespace Dune_Explorer.Forms
             _blnIgnoreParenthesis = step3.IgnoreParenthesis;
             _blnSaveSynoInfo = step3.SaveSynopsisInfo;
             _strImageFormat = step3.Imageformat;
+            _strIconFormat = step3.Iconformat;
 
             // Reads every choice from steps 1–3 into fields before the worker starts, so the
             // worker thread never touches another step's controls.
@@ -398,14 +400,14 @@ namespace Dune_Explorer.Forms
                                                                         _strIconTemplate,
                                                                         null);
                                         // The templated poster is written into the movie folder as
-                                        // ".Icon." plus the chosen format. For example, a format
+                                        // ".Icon." plus the chosen icon format. For example, a format
                                         // of "jpg" gives ".Icon.jpg". The quality setting is
                                         // passed along with it.
                                         ImageTools.SaveImage(img,
                                                              Path.Combine(
                                                                  di.FullName,
                                                                  ".Icon." +
-                                                                 _strImageFormat),
+                                                                 _strIconFormat),
                                                              Settings.Default.
                                                                  JpgImageQuality);
                                     }

@@ -14,8 +14,6 @@ namespace Dune_Explorer.Forms
         private Image _imgSelection;
         private bool _blnImageSelected;
 
-        private Image _imgTemp;
-
         public Image ImgSelection
         {
             get
@@ -80,25 +78,26 @@ namespace Dune_Explorer.Forms
                 // Once cancellation is requested, the remaining iterations load nothing.
                 if (bkgWorkerLoadImages.CancellationPending) continue;
 
-                _imgTemp = null;
+                Image imgTemp = null;
 
                 try
                 {
-                    _imgTemp = _movieInfo.GetImage(_selectionType, i);
+                    imgTemp = _movieInfo.GetImage(_selectionType, i);
                 }
                 catch (Exception)
                 { }
                 
-                if (_imgTemp != null)
-                    bkgWorkerLoadImages.ReportProgress(i);
+                // Each picture goes with its own report: the handler runs later on the UI thread.
+                if (imgTemp != null)
+                    bkgWorkerLoadImages.ReportProgress(i, imgTemp);
             }
         }
 
         private void bkgWorkerLoadImages_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            if (_imgTemp != null)
+            if (e.UserState != null)
             {
-                var pic = new PictureBox {Image = _imgTemp,
+                var pic = new PictureBox {Image = (Image)e.UserState,
                                             Height = 300,
                                             Width = 300,
                                             Name = "PicImage" + e.ProgressPercentage.ToString(),
@@ -147,14 +146,11 @@ namespace Dune_Explorer.Forms
             // A double-click sets this flag first, so closing after a pick goes ahead.
             if (_blnImageSelected) return;
 
-            // Closing without a pick is cancelled and turned into a hide, so the form stays alive
+            // Closing without a pick goes ahead: a modal form is only hidden, so it stays alive
             // for the caller to read Cancel and later release it through DisposeProperly.
-            e.Cancel = true;
-
             _imgSelection = null;
 
             DialogResult = DialogResult.Cancel;
-            Hide();
         }
 
         #endregion
