@@ -313,6 +313,13 @@ namespace DuneExplorer.Tests
                 Assert.Equal(Color.Yellow.ToArgb(), synopsis.PlotFont.FontColor.Color.ToArgb());
                 Assert.Equal("DTS", Assert.Single(synopsis.VideoInfo.AudioLanguages).AudioFormat);
                 Assert.Equal(new[] { "French" }, synopsis.VideoInfo.SubtitlesLanguage.Language);
+
+                // a colour changed and cancelled stays out of the synopsis
+                using (var editor = new frmEditSynopsis(w.Get<TemplateSynopsis>("_tplSynopsis").GetTemplate("XE Movie DEFAULT"), synopsis))
+                {
+                    typeof(frmEditSynopsis).GetMethod("UpdateColor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { Find<TextBox>(editor, "tbxPlot"), Color.Red });
+                }
+                Assert.Equal(Color.Yellow.ToArgb(), synopsis.PlotFont.FontColor.Color.ToArgb());
             }
         }
 

@@ -148,6 +148,8 @@ namespace Dune_Explorer.Forms
         {
             if( control is TextBox )
             {
+                // Mono's TextBox shows its own ContextMenu instead of the strip.
+                control.ContextMenu = null;
                 control.ContextMenuStrip = this.contextMenuStripTextBox;
             }
             else if( control is ListView )
@@ -156,8 +158,8 @@ namespace Dune_Explorer.Forms
             }
 
             // Dictionary.Add throws on a duplicate key, so calling this twice for the same control
-            // fails.
-            _controlProps.Add( control, new FontProps( synopsisFont, templateFont ) );
+            // fails. The editor works on a copy of the synopsis's font, so only OK brings a change back.
+            _controlProps.Add( control, new FontProps( synopsisFont == null ? null : SynopsisFont.Create( synopsisFont ), templateFont ) );
         }
 
         /// <summary>
