@@ -13,7 +13,7 @@ namespace Dune_Explorer.Forms
     {
         public frmAutoGenerate(string rootFolder, List<string> providers, IconTemplate templateIcon, TemplateSynopsis templateSynopsis, ImageList imageListTreeview)
         {
-            Text = "Auto generation wizard";
+            Text = Messages.ResourceManager.GetString("txtAutoGenerationWizard");
             ClientSize = new Size(600, 610);
             StartPosition = FormStartPosition.CenterParent;
             AddStep("frmAutoGenerateStep1", new frmAutoGenerateStep1

@@ -13,9 +13,9 @@ namespace Dune_Explorer.Forms
     {
         private readonly ComboBox cboIcon = new ComboBox { Location = new Point(120, 42), Width = 252, DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly ComboBox cboSynopsis = new ComboBox { Location = new Point(120, 72), Width = 252, DropDownStyle = ComboBoxStyle.DropDownList };
-        private readonly RadioButton rbtnIcon = new RadioButton { Text = "Icon", Location = new Point(12, 105), AutoSize = true };
-        private readonly RadioButton rbtnSynopsis = new RadioButton { Text = "Synopsis", Location = new Point(120, 105), AutoSize = true };
-        private readonly RadioButton rbtnBoth = new RadioButton { Text = "Both", Location = new Point(240, 105), AutoSize = true, Checked = true };
+        private readonly RadioButton rbtnIcon = new RadioButton { Text = Messages.ResourceManager.GetString("txtIcon"), Location = new Point(12, 105), AutoSize = true };
+        private readonly RadioButton rbtnSynopsis = new RadioButton { Text = Messages.ResourceManager.GetString("txtSynopsis"), Location = new Point(120, 105), AutoSize = true };
+        private readonly RadioButton rbtnBoth = new RadioButton { Text = Messages.ResourceManager.GetString("txtBoth"), Location = new Point(240, 105), AutoSize = true, Checked = true };
 
         public string selectedIconTemplate;
         public string selectedSynopsisTemplate;
@@ -23,10 +23,10 @@ namespace Dune_Explorer.Forms
 
         public frmMassUpdateTemplate(string path, IconTemplate tplIcon, TemplateSynopsis tplSynopsis)
         {
-            Text = "Template mass update";
+            Text = Messages.ResourceManager.GetString("txtTemplateMassUpdate");
             Controls.Add(new Label { Text = path, Location = new Point(12, 15), AutoSize = true });
-            Controls.Add(new Label { Text = "Icon", Location = new Point(12, 45), AutoSize = true });
-            Controls.Add(new Label { Text = "Synopsis", Location = new Point(12, 75), AutoSize = true });
+            Controls.Add(new Label { Text = Messages.ResourceManager.GetString("txtIcon"), Location = new Point(12, 45), AutoSize = true });
+            Controls.Add(new Label { Text = Messages.ResourceManager.GetString("txtSynopsis"), Location = new Point(12, 75), AutoSize = true });
             Controls.AddRange(new Control[] { cboIcon, cboSynopsis, rbtnIcon, rbtnSynopsis, rbtnBoth });
 
             cboIcon.Items.Add("None");

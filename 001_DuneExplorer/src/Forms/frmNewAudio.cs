@@ -13,9 +13,9 @@ namespace Dune_Explorer.Forms
 
         public frmNewAudio()
         {
-            Text = "Audio";
-            Controls.Add(new Label { Text = "Language", Location = new Point(12, 15), AutoSize = true });
-            Controls.Add(new Label { Text = "Format", Location = new Point(12, 45), AutoSize = true });
+            Text = Messages.ResourceManager.GetString("txtAudio");
+            Controls.Add(new Label { Text = Messages.ResourceManager.GetString("txtLanguage"), Location = new Point(12, 15), AutoSize = true });
+            Controls.Add(new Label { Text = Messages.ResourceManager.GetString("txtFormat"), Location = new Point(12, 45), AutoSize = true });
             Controls.Add(tbxLanguage);
             Controls.Add(tbxFormat);
             DialogButtons.Add(this, 75);

@@ -12,8 +12,8 @@ namespace Dune_Explorer.Forms
 
         public frmNewSubtitle()
         {
-            Text = "Subtitle";
-            Controls.Add(new Label { Text = "Language", Location = new Point(12, 15), AutoSize = true });
+            Text = Messages.ResourceManager.GetString("txtSubtitle");
+            Controls.Add(new Label { Text = Messages.ResourceManager.GetString("txtLanguage"), Location = new Point(12, 15), AutoSize = true });
             Controls.Add(tbxLanguage);
             DialogButtons.Add(this, 45);
         }

@@ -12,7 +12,7 @@ namespace Dune_Explorer.Forms
 
         public frmRenameFolder(string currentName)
         {
-            Text = "Rename";
+            Text = Messages.ResourceManager.GetString("txtRename");
             tbxFolderName.Text = currentName;
             Controls.Add(tbxFolderName);
             DialogButtons.Add(this, 45);
@@ -31,8 +31,8 @@ namespace Dune_Explorer.Forms
     {
         public static void Add(Form form, int top)
         {
-            var btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(216, top) };
-            var btnCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(297, top) };
+            var btnOK = new Button { Text = Messages.ResourceManager.GetString("txtOK"), DialogResult = DialogResult.OK, Location = new Point(216, top) };
+            var btnCancel = new Button { Text = Messages.ResourceManager.GetString("txtCancel"), DialogResult = DialogResult.Cancel, Location = new Point(297, top) };
             form.Controls.Add(btnOK);
             form.Controls.Add(btnCancel);
             form.AcceptButton = btnOK;
