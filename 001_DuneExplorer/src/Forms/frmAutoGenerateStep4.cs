@@ -39,7 +39,7 @@ namespace Dune_Explorer.Forms
 
         #endregion
 
-        #region Fields (16) 
+        #region Fields (17) 
 
         private readonly ResourceManager _resources;
         private bool _blnIgnoreParenthesis;
