@@ -280,6 +280,13 @@ public class PortableSettingsProvider: SettingsProvider
             // Create a new node and add it to the DOM
             XmlNode groups = this.GetXMLConfig(fileName, groupName).
                     SelectSingleNode("//" + groupName);
+            // A file without this group, such as one written for another settings class, gets it
+            // under its user settings.
+            if (groups == null)
+            {
+                groups = _xmlDoc.CreateElement(groupName);
+                _xmlDoc.SelectSingleNode("//" + USERNODE).AppendChild(groups);
+            }
 
             XmlElement newSetting = _xmlDoc.CreateElement("setting");
             newSetting.SetAttribute("name", setProp.Name);

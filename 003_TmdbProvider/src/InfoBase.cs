@@ -67,11 +67,13 @@ namespace TmdbProvider
 
             var imgUrl = baseUrl + "original" + downloadUrl;
             // The download runs synchronously on the caller's thread, and a failed request throws
-            // rather than returning null.
+            // rather than returning null. The picture is copied out of the download, since an
+            // image needs its stream open for as long as it lives.
             using (var stream = WebRequest.Create(imgUrl).GetResponse().GetResponseStream())
             {
                 if (stream != null)
-                    return Image.FromStream(stream);
+                    using (var image = Image.FromStream(stream))
+                        return new Bitmap(image);
             }
 
             return null;

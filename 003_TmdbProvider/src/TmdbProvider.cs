@@ -16,21 +16,20 @@ namespace TmdbProvider
         private TmdbConfiguration _config;
         /// <summary>
         /// The client and its configuration are created once on first search and reused; the
-        /// configuration supplies the image base URL.
+        /// configuration, which supplies the image base URL, is asked again while none was read.
         /// </summary>
         private void Init()
         {
             if (_api == null)
-            {
                 _api = new Tmdb(TmdbApiKey, null);
+            if (_config == null)
                 _config = _api.GetConfiguration();
-            }
         }
 
         #region Implementation of IMovieProvider
 
         public string Name { get { return "TheMovieDB.org"; } }
-        public string Language { get { return System.Globalization.CultureInfo.GetCultureInfo("en").DisplayName; } }
+        public string Language { get { return System.Globalization.CultureInfo.GetCultureInfo("en").EnglishName; } }
 
         public bool SupportsCover { get { return true; } }
         public bool SupportsPlot { get { return true; } }

@@ -237,9 +237,10 @@ namespace TvdbProvider
             {
                 if (responseStream != null)
                 {
-                    // The image is decoded while the response stream is still open, before the
-                    // using block disposes it.
-                    return Image.FromStream(responseStream);
+                    // The picture is copied out of the response, since an image needs its stream
+                    // open for as long as it lives and the using block disposes it.
+                    using (var image = Image.FromStream(responseStream))
+                        return new Bitmap(image);
                 }
             }
             return null;

@@ -26,7 +26,7 @@ namespace TvdbProvider
 
         /// <summary>
         /// Lazy setup: the client and mirrors are created on the first Search, not at construction.
-        /// Later calls do nothing because _api is no longer null.
+        /// Later calls reuse the client, and read the mirrors again while none could be read.
         /// </summary>
         private void Init()
         {
@@ -34,9 +34,10 @@ namespace TvdbProvider
             {
                 // _api is set before InitMirrors runs, since InitMirrors calls through it.
                 _api = new Tvdb(TvdbApiKey);
-                // select a default mirror.
-                InitMirrors();
             }
+            // select a default mirror.
+            if (_xmlMirror == null && _bannerMirror == null)
+                InitMirrors();
         }
 
         #region Implementation of IMovieProvider
@@ -55,9 +56,9 @@ namespace TvdbProvider
         /// <value>The language of the provider in the common English notation.</value>
         public string Language
         {
-            // Built from the "en" culture, so the text comes from the framework's display name,
+            // Built from the "en" culture, so the text comes from the framework's English name,
             // not from a fixed literal.
-            get { return CultureInfo.GetCultureInfo("en").DisplayName; }
+            get { return CultureInfo.GetCultureInfo("en").EnglishName; }
         }
 
         /// <summary>
@@ -144,7 +145,7 @@ namespace TvdbProvider
 
         /// <summary>
         /// Returns false and leaves both mirrors null when the mirror list can't be read. Init
-        /// ignores the result and will not retry, because _api is already set.
+        /// then tries again on the next search.
         /// </summary>
         private bool InitMirrors()
         {

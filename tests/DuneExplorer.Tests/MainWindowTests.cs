@@ -32,6 +32,18 @@ namespace DuneExplorer.Tests
                 Assert.Equal(2, w.Get<List<string>>("_cstrConfigFiles").Count);
                 Assert.Equal(new object[] { "None", "Frame" }, w.Get<ToolStripComboBox>("tscboTemplateIcon").Items.Cast<object>().ToArray());
                 Assert.Contains("XE Movie DEFAULT", w.Get<ToolStripComboBox>("tscboTemplateSynopsis").Items.Cast<object>().ToArray());
+
+                // an empty synopsis folder leaves its list empty
+                Settings.Default["SynopsisTemplateFolder"] = Directory.CreateDirectory(Path.Combine(root, "Empty")).FullName;
+                try
+                {
+                    w.Call("LoadTemplates");
+                    Assert.Empty(w.Get<ToolStripComboBox>("tscboTemplateSynopsis").Items);
+                }
+                finally
+                {
+                    Settings.Default["SynopsisTemplateFolder"] = "Synopsis";
+                }
             }
         }
 
@@ -39,6 +51,8 @@ namespace DuneExplorer.Tests
         public void RefreshScansTheSameRootAgain()
         {
             var root = MainWindow.MakeFilms();
+            // a file name shorter than any film's does not stop the scan
+            File.WriteAllText(Path.Combine(root, "Alien (1979)", "ab"), "");
             new MovieTree(root).SaveXml(MainWindow.ScanFile);
             using (var w = new MainWindow())
             {
@@ -83,13 +97,18 @@ namespace DuneExplorer.Tests
                 var icon = w.Get<PictureBox>("picIcon");
                 var synopsis = w.Get<PictureBox>("picSynopsis");
                 var data = new DataObject(DataFormats.FileDrop, new[] { MainWindow.Picture(root, Color.Red, 50, 70) });
-                var p = f.PointToScreen(new Point(f.Width - icon.Width / 2, f.Height - synopsis.Height - icon.Height / 2));
+                // the top of the icon box, where dragging over it is accepted
+                var strip = w.Get<StatusStrip>("staStrip").Height;
+                var p = f.PointToScreen(new Point(f.Width - 3 - icon.Width / 2, f.Height - strip - synopsis.Height - icon.Height - 38));
+                var over = new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.None);
+                w.Call("frmMain_DragOver", f, over);
+                Assert.Equal(DragDropEffects.Move, over.Effect);
                 w.Call("frmMain_DragDrop", f, new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Equal(50, w.Get<Image>("_imgIcon").Width);
                 Assert.True(w.Modified);
 
                 data = new DataObject(DataFormats.FileDrop, new[] { MainWindow.Picture(root, Color.Green, 160, 90) });
-                p = f.PointToScreen(new Point(f.Width - synopsis.Width / 2, f.Height - synopsis.Height / 2));
+                p = f.PointToScreen(new Point(f.Width - synopsis.Width / 2, f.Height - strip - 40 - synopsis.Height / 2));
                 w.Call("frmMain_DragDrop", f, new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Equal(160, w.Get<Image>("_imgBackground").Width);
 
@@ -154,6 +173,12 @@ namespace DuneExplorer.Tests
                 w.Click("btnFindMovie_Click");
                 Assert.False(searching.IsBusy);
                 box.Text = "alien";
+                // with no provider ticked the search finds nothing
+                Settings.Default.UserProviders = new StringCollection();
+                w.Call("tbxFindMovie_KeyDown", box, new KeyEventArgs(Keys.Enter));
+                MainWindow.WaitFor(() => !searching.IsBusy && box.Enabled);
+                Assert.Equal("0 result(s) found", w.Get<ToolStripStatusLabel>("tStripStatusLabel").Text);
+                Settings.Default.UserProviders = new StringCollection { "Local Films", "TheMovieDB.org" };
                 w.Call("tbxFindMovie_KeyDown", box, new KeyEventArgs(Keys.Enter));
                 MainWindow.WaitFor(() => !searching.IsBusy && box.Enabled);
 
@@ -320,6 +345,16 @@ namespace DuneExplorer.Tests
                     typeof(frmEditSynopsis).GetMethod("UpdateColor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { Find<TextBox>(editor, "tbxPlot"), Color.Red });
                 }
                 Assert.Equal(Color.Yellow.ToArgb(), synopsis.PlotFont.FontColor.Color.ToArgb());
+
+                // every track removed and OK: none comes back
+                using (var editor = new frmEditSynopsis(w.Get<TemplateSynopsis>("_tplSynopsis").GetTemplate("XE Movie DEFAULT"), synopsis))
+                {
+                    Find<ListView>(editor, "lstAudios").Items.Clear();
+                    Find<ListView>(editor, "lstSubtitles").Items.Clear();
+                    typeof(frmEditSynopsis).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Empty(synopsis.VideoInfo.AudioLanguages);
+                Assert.Empty(synopsis.VideoInfo.SubtitlesLanguage.Language);
             }
         }
 
@@ -339,13 +374,18 @@ namespace DuneExplorer.Tests
                     w.Click("tsbtnSave_Click");
                     File.Delete(Path.Combine(film, ".Background.jpg"));
                 }
+                // a folder whose settings name no background is passed over
+                new DuneFolder { icon_path = ".Icon.png" }.Save(Path.Combine(root, "Saga", "Part 1"));
                 w.Select(Path.Combine(root, "Saga"));
+                w.Set("_currentSyno", new Synopsis { Title = "Saga" });
                 w.Call("templateMassiveUpdate", w.Node(Path.Combine(root, "Saga")), "Frame", "XE Movie DEFAULT", FrmMain.TemplateMassUpdateType.Both);
 
                 using (var icon = new Bitmap(Path.Combine(root, "Saga", "Part 2", ".Icon.png")))
                     Assert.Equal(Color.Red.ToArgb(), icon.GetPixel(30, 150).ToArgb());
-                using (var synopsis = new Bitmap(Path.Combine(root, "Saga", "Part 1", ".Background.jpg")))
+                using (var synopsis = new Bitmap(Path.Combine(root, "Saga", "Part 2", ".Background.jpg")))
                     Assert.Equal(1920, synopsis.Width);
+                // each folder's icon is drawn with its own synopsis, not the selected one's
+                Assert.Null(w.Get<Synopsis>("_currentSyno").IconTemplate);
             }
         }
 

@@ -1,3 +1,4 @@
+using System.IO;
 using Dune_Explorer.Class;
 using Dune_Explorer.Properties;
 using Xunit;
@@ -30,6 +31,7 @@ namespace DuneExplorer.Tests
             Assert.Equal("135", mUtils.TransformRuntime("2h15min"));
             Assert.Equal("90", mUtils.TransformRuntime("90 min"));
             Assert.Equal("", mUtils.TransformRuntime("n/a"));
+            Assert.Equal("120", mUtils.TransformRuntime("2 hours"));
             Assert.Equal("One.\nTwo", mUtils.StripHTML("<b>One.</b><br>Two"));
             Assert.Equal("Aaaa.", mUtils.TrimPlot("Aaaa. Bbbb cccc", 10));
             Assert.Equal("Aaaa bbbb ...", mUtils.TrimPlot("Aaaa bbbb cccc", 9));
@@ -51,6 +53,21 @@ namespace DuneExplorer.Tests
             {
                 Settings.Default.UserLanguage = before;
                 Settings.Default.Save();
+            }
+
+            // a user.config without this program's settings group gets it on save
+            var file = Path.Combine(Path.GetDirectoryName(typeof(Settings).Assembly.Location), "user.config");
+            var saved = File.ReadAllText(file);
+            File.WriteAllText(file, "<configuration><userSettings /></configuration>");
+            try
+            {
+                var settings = new Settings { UserLanguage = "nl-NL" };
+                settings.Save();
+                Assert.Equal("nl-NL", new Settings().UserLanguage);
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
             }
         }
     }

@@ -57,6 +57,44 @@ namespace DuneExplorer.Tests
         }
 
         [Fact]
+        public void ABlankIconCentresTheArtAtEitherIconSize()
+        {
+            var icons = new IconTemplate { Icons = new List<DuneIcon>() };
+            Dune_Explorer.Properties.Settings.Default.UserDefautIconSize = 200;
+            try
+            {
+                using (var art = new Bitmap(40, 60))
+                {
+                    using (var g = Graphics.FromImage(art))
+                        g.Clear(Color.Red);
+                    // the art fills the icon's height, with margins left and right
+                    using (var icon = (Bitmap)icons.ApplyTemplate(art, "None", null))
+                    {
+                        Assert.Equal(200, icon.Width);
+                        Assert.Equal(Color.Red.ToArgb(), icon.GetPixel(100, 190).ToArgb());
+                        Assert.Equal(0, icon.GetPixel(10, 100).A);
+                    }
+                }
+            }
+            finally
+            {
+                Dune_Explorer.Properties.Settings.Default.UserDefautIconSize = 300;
+            }
+        }
+
+        [Fact]
+        public void AFontIsKeptInPointsWhateverItsUnit()
+        {
+            var font = new SynopsisFont();
+            using (var pixels = new Font("DejaVu Sans", 40, FontStyle.Bold, GraphicsUnit.Pixel))
+            {
+                font.SetFontInPoints(pixels);
+                using (var points = font.GetFontInPoints())
+                    Assert.Equal(pixels.SizeInPoints, points.SizeInPoints);
+            }
+        }
+
+        [Fact]
         public void SavedTemplatesLoadBackAndABadFileStopsLoading()
         {
             var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());

@@ -3,7 +3,9 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
+using System.Xml.Serialization;
 using Dune_Explorer.Class;
 using Xunit;
 
@@ -80,11 +82,27 @@ namespace DuneExplorer.Tests
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
                 Assert.Equal("15", mUtils.TransformRating("7.5", 2));
                 Assert.Equal("0", mUtils.TransformRating("n/a", 2));
+                // and so does a dot culture
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Assert.Equal("15", mUtils.TransformRating("7.5", 2));
             }
             finally
             {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
+        }
+
+        [Fact]
+        public void AScraperConfigIsWrittenAndReadBackWithItsEncodings()
+        {
+            // a config without a title encoding, whose content is Cyrillic
+            var config = new MyMPConfig { Name = "Cyrillic", ContentEncoding = "windows-1251" };
+            var serializer = new XmlSerializer(typeof(MyMPConfig));
+            var text = new StringWriter();
+            serializer.Serialize(text, config);
+            var read = (MyMPConfig)serializer.Deserialize(new StringReader(text.ToString()));
+            Assert.Equal("windows-1251", read.Content_Encoding.WebName);
+            Assert.Equal(Encoding.Default, read.Title_Encoding);
         }
     }
 }

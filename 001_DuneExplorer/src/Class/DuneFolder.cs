@@ -461,8 +461,8 @@ namespace Dune_Explorer.Class
                         if (!string.IsNullOrEmpty(background_order))
                             writer.WriteLine("background_order=" + background_order);
 
-                        // Written even when null, which gives "text_bottom=" with an empty value.
-                        writer.WriteLine("text_bottom=" + text_bottom);
+                        if (text_bottom.HasValue)
+                            writer.WriteLine("text_bottom=" + text_bottom);
 
                         writer.Close();
                     }
@@ -849,6 +849,7 @@ namespace Dune_Explorer.Class
                             rows = 2;
                         }
                     }
+                    icon.Dispose();
                 }
                 else
                 {

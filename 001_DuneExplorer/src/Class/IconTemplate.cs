@@ -92,8 +92,9 @@ namespace Dune_Explorer.Class
       // left and right.
       int iHeight = imgSource.Height;
       // The default size is the edge length in pixels that the longer side of the art is scaled
-      // to.
-      int iDefaultSize = Properties.Settings.Default.UserDefautIconSize;
+      // to. It is the 300 frame that OverlayImage places the art on, as the template icons' own
+      // positions are; OverlayImage scales it down itself for a 200 icon.
+      int iDefaultSize = 300;
 
       // Determine what is bigger: the width or the height.
       // When the width is bigger then the height will be the size of the defaultsize.
@@ -101,7 +102,7 @@ namespace Dune_Explorer.Class
       // This is used for artwork that is 'wide'.
       Double dDefaultFactor = (iWidth >= iHeight) ? (Double)iWidth / iDefaultSize : (Double)iHeight / iDefaultSize;
 
-      Bitmap bmpTemplate = new Bitmap(iWidth,iHeight);
+      Bitmap bmpTemplate = new Bitmap(iDefaultSize,iDefaultSize);
       return ImageTools.OverlayImage(imgSource, bmpTemplate, (iDefaultSize - (Int32)(iWidth / dDefaultFactor)) / 2, (iDefaultSize - (Int32)(iHeight / dDefaultFactor)) / 2, (Int32)(iWidth / dDefaultFactor), (Int32)(iHeight / dDefaultFactor));
     }
   }

@@ -154,10 +154,9 @@ namespace Dune_Explorer.Class {
                     info.Actors = null;
                 }
 
-                // Rating is reset for every page, so the empty check below always passes. Each
-                // configured pattern is tried in order and the first result that parses as a float
-                // wins.
-                info.Rating = "";
+                // A rating found on an earlier page is kept. Each configured pattern is tried in
+                // order and the first result that parses as a float wins.
+                info.Rating = info.Rating ?? "";
                 if (SupportsRating && string.IsNullOrEmpty(info.Rating)) {
                     foreach (var t in OConfig.RegExp_Rating) {
                         var sTmp = mUtils.TransformRating(mUtils.GetRegexResult(sResult, t), OConfig.RatingRate);
@@ -192,10 +191,8 @@ namespace Dune_Explorer.Class {
                     // This direct cover link is the fallback used when no high-resolution list
                     // yields a reachable image.
                     var sCoverUrl = mUtils.GetRegexResult(sResult, OConfig.RegExp_CoverLinkFront);
-                    if (!mUtils.URLFileExists(sCoverUrl)) {
+                    if (!mUtils.URLFileExists(sCoverUrl))
                         sCoverUrl = "";
-                        info.CoverLinkFront = null;
-                    }
 
                     var sCoverLinkFront = mUtils.GetRegexResult(sResult, _sPatternCoverUrl);
 
@@ -356,9 +353,12 @@ namespace Dune_Explorer.Class {
                     return null;
 
                 // Downloads the image on every call; nothing is cached.
+                // The picture is copied out of the download, since an image needs its stream
+                // open for as long as it lives.
                 using (var stream = WebRequest.Create(CoverLinkFront[index]).GetResponse().GetResponseStream()) {
                     if (stream != null)
-                        return Image.FromStream(stream);
+                        using (var image = Image.FromStream(stream))
+                            return new Bitmap(image);
                 }
                 return null;
             }
@@ -369,7 +369,8 @@ namespace Dune_Explorer.Class {
 
                 using (var stream = WebRequest.Create(BackgroundLinkFront[index]).GetResponse().GetResponseStream()) {
                     if (stream != null)
-                        return Image.FromStream(stream);
+                        using (var image = Image.FromStream(stream))
+                            return new Bitmap(image);
                 }
                 return null;
             }

@@ -235,9 +235,8 @@ namespace Dune_Explorer.Class
             foreach (var file in Folder.GetFiles())
             {
                 // Both the last three and the last four characters are checked, so "avi" and "mkv"
-                // match as well as "m2ts". A name shorter than four characters makes Substring
-                // throw and stops the whole scan.
-                if (Properties.Settings.Default.VideoFileExtensions.Contains(file.Name.Substring(file.Name.Length - 3).ToLower()) || Properties.Settings.Default.VideoFileExtensions.Contains(file.Name.Substring(file.Name.Length - 4).ToLower()))
+                // match as well as "m2ts". A name shorter than four characters is no film.
+                if (file.Name.Length >= 4 && (Properties.Settings.Default.VideoFileExtensions.Contains(file.Name.Substring(file.Name.Length - 3).ToLower()) || Properties.Settings.Default.VideoFileExtensions.Contains(file.Name.Substring(file.Name.Length - 4).ToLower())))
                 {
                     var movie = new MovieFile(file.FullName, VideoType.File);
                     Movies.Add(movie);

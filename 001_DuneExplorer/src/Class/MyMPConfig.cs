@@ -79,10 +79,9 @@ namespace Dune_Explorer.Class
         public string RegExp_Title;
 
         /// <summary>
-        /// Null until TitleEncoding is set, so Title_Encoding returns null and the TitleEncoding
-        /// getter throws when no titleencoding element was read.
+        /// Encoding.Default until TitleEncoding is set, also when no titleencoding element was read.
         /// </summary>
-        private Encoding o_TitleEncoding;
+        private Encoding o_TitleEncoding = Encoding.Default;
         /// <summary>
         /// Get the encoding of the Title
         /// </summary>
@@ -149,7 +148,7 @@ namespace Dune_Explorer.Class
         public List<Search> SearchUrls;
 
         //--- Languages
-        private Encoding o_ContentEncoding;
+        private Encoding o_ContentEncoding = Encoding.Default;
         // Get the encoding of the Content
         [XmlIgnore()]
         public Encoding Content_Encoding
@@ -162,9 +161,9 @@ namespace Dune_Explorer.Class
         {
             set
             {
-                // Unlike TitleEncoding this match is case-sensitive: "UTF-8" falls to
-                // Encoding.Default. Only utf-8 and windows-1251 are recognised.
-                switch (value)
+                // Like TitleEncoding the match ignores case. Only utf-8 and windows-1251 are
+                // recognised.
+                switch (value.ToLower())
                 {
                     case "utf-8":
                         o_ContentEncoding = Encoding.UTF8;
@@ -179,14 +178,14 @@ namespace Dune_Explorer.Class
             }
             get
             {
-                // Throws when no contentencoding was read, because o_ContentEncoding stays null.
+                // The web name is the one the setter reads back, e.g. "windows-1251".
                 if (o_ContentEncoding.Equals(Encoding.Default))
                 {
                     return "Default";
                 }
                 else
                 {
-                    return o_ContentEncoding.BodyName;
+                    return o_ContentEncoding.WebName;
                 }
             }
         }

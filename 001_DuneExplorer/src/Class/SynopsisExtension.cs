@@ -40,12 +40,11 @@ namespace Dune_Explorer.Class
         public static void SetFontInPoints(this SynopsisFont synopsisFont, Font font)
         {
             var fontFamily = font.FontFamily;
-            var fontSize = font.Size;
+            var fontSize = font.SizeInPoints;
             var fontStyle = font.Style;
             
-            // Stored in pixels while GetFontInPoints reads back in points, so the same number
-            // means a different size in each direction.
-            synopsisFont.Font = new Font(fontFamily, fontSize, fontStyle, GraphicsUnit.Pixel);
+            // Stored in points, as GetFontInPoints reads it back.
+            synopsisFont.Font = new Font(fontFamily, fontSize, fontStyle, GraphicsUnit.Point);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using System.Web;
 using System.Net;
 using System.IO;
@@ -87,9 +88,9 @@ namespace Dune_Explorer.Class
            
             //Removes all tags from HTML
             string sOpenTag = "";
-            sHTML = sHTML.Replace("\n", " ");   //RemoveLF
-            sHTML = sHTML.Replace("\r", " ");   //RemoveCR
-            sHTML = sHTML.Replace("\t", " ");
+            sSource = sSource.Replace("\n", " ");   //RemoveLF
+            sSource = sSource.Replace("\r", " ");   //RemoveCR
+            sSource = sSource.Replace("\t", " ");
 
             if (sHTML != "")
             {
@@ -122,21 +123,21 @@ namespace Dune_Explorer.Class
         public static string Extract(string sSource, string sBegin, string sEnd)
         {
             int iEnd = 0;
-            return Extract(sSource, sBegin, sEnd, iEnd);
+            return Extract(sSource, sBegin, sEnd, ref iEnd);
         }
 
-        public static string Extract(string sSource, string sBegin, string sEnd, int iEnd)
+        public static string Extract(string sSource, string sBegin, string sEnd, ref int iEnd)
         {
             string sRes = "";
             if (sSource.Contains(sBegin))
             {
                 // Only the first sBegin counts, and sEnd is searched only after it. For example,
-                // Extract("a<b>c", "<", ">") returns "b".
+                // Extract("a<b>c", "<", ">") returns "b", and iEnd is 4, just past the ">".
                 int iIndex = sSource.IndexOf(sBegin) + sBegin.Length;
                 if (sSource.Substring(iIndex).Contains(sEnd))
                 {
                     sRes = sSource.Substring(iIndex, sSource.Substring(iIndex).IndexOf(sEnd));
-                    iEnd = iIndex + sEnd.Length;
+                    iEnd = iIndex + sRes.Length + sEnd.Length;
                 }
             }
             // This is empty when either delimiter is missing, and also when the delimiters are
@@ -147,13 +148,13 @@ namespace Dune_Explorer.Class
         public static string TransformRating(String sRating, float iRatio)
         {
             string sResult = "0";
-            // The dot becomes a comma, so the parse succeeds only under a culture whose decimal
-            // separator is a comma. Unparsable input gives "0".
-            sRating = sRating.Replace(".", ",");
+            // A decimal comma becomes a dot, read the same under every culture. Unparsable input
+            // gives "0".
+            sRating = sRating.Replace(",", ".");
             float fRating;
-            if (float.TryParse(sRating, out fRating))
+            if (float.TryParse(sRating, NumberStyles.Float, CultureInfo.InvariantCulture, out fRating))
             {
-                // With a comma culture, "7.5" with ratio 10 gives "75".
+                // "7.5" or "7,5" with ratio 10 gives "75".
                 sResult = (fRating * iRatio).ToString();
             }
             return sResult;
@@ -170,17 +171,17 @@ namespace Dune_Explorer.Class
             sRuntime = sRuntime.Replace(" ", "").Replace(".", "");
             if (sRuntime.Contains("h"))
             {
+                int y;
                 sA = sRuntime.Split('h')[0];
-                if (sA != "")
+                if (int.TryParse(sA, out y))
                 {
-                    // "1h30" gives 60 + 30 = 90. Non-numeric text around "h" makes Convert.ToInt32
-                    // throw.
-                    iResult = Convert.ToInt32(sA) * 60;
+                    // "1h30" gives 60 + 30 = 90. Non-numeric text around "h" counts as nothing.
+                    iResult = y * 60;
                 }
                 sA = sRuntime.Split('h')[1];
-                if (sA != "")
+                if (int.TryParse(sA, out y))
                 {
-                    iResult = iResult + Convert.ToInt32(sA);
+                    iResult = iResult + y;
                 }
             }
             else

@@ -194,7 +194,8 @@ namespace Dune_Explorer.Forms
                 }
             }
 
-            tscboTemplateSynopsis.SelectedIndex = 0;
+            if (tscboTemplateSynopsis.Items.Count > 0)
+                tscboTemplateSynopsis.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -571,7 +572,7 @@ namespace Dune_Explorer.Forms
                 tStripStatusLabel.Text = _resources.GetString("msgSearchingThroughProviders");
                     
                 // On démarre le Thread
-                _listFilmResult = null;
+                _listFilmResult = new List<IMovieInfoSearchResult>();
                 bkgWorkerSearchMovie.RunWorkerAsync();
             }
             catch (Exception exception)
@@ -1182,13 +1183,15 @@ namespace Dune_Explorer.Forms
                             // On passe toujours maintenant mais on gère bien les exceptions
                             try
                             {
-                                // Write errors in these inner blocks only go to debug output.
-                                // blnOk is unchanged, so the remaining steps still run.
+                                // A write error of the icon goes on to the message below, which
+                                // stops the later steps. One of the raw copy only goes to debug
+                                // output, and the remaining steps still run.
                                 picIcon.SaveImage(Path.Combine(treeViewMovie.SelectedNode.FullPath, strIconFilename), Settings.Default.JpgImageQuality);
                             }
                             catch (Exception)
                             {
                                 Debug.WriteLine("Exception sauvegarde icône");
+                                throw;
                             }
                             if (_imgIcon != null)
                             {
@@ -1232,6 +1235,7 @@ namespace Dune_Explorer.Forms
                                 catch (Exception)
                                 {
                                     Debug.WriteLine("Exception sauvegarde background");
+                                    throw;
                                 }
 
                                 // Raw poster and background are kept as PNG only when synopsis
@@ -1559,6 +1563,8 @@ namespace Dune_Explorer.Forms
                     tStripModifiedLabel.Visible = true;
 
                     tStripProgressBar.PerformStep();
+                    if (_imgIcon != null)
+                        _imgIcon.Dispose();
                     _imgIcon = GetImage();
                     tStripProgressBar.PerformStep();
 
@@ -1689,7 +1695,7 @@ namespace Dune_Explorer.Forms
                 var x = PointToClient(new Point(e.X, e.Y)).X;
                 var y = PointToClient(new Point(e.X, e.Y)).Y;
 
-                if (x >= Width - picIcon.Width && x <= Width && y >= Height - picSynopsis.Height - picIcon.Height && y <= Height - picSynopsis.Height)
+                if (x >= Width - picIcon.Width - 3 && x <= Width - 3 && y >= Height - staStrip.Height - picSynopsis.Height - picIcon.Height - 40 && y <= Height - staStrip.Height - picSynopsis.Height - 40)
                 {
                     try
                     {
@@ -1704,7 +1710,7 @@ namespace Dune_Explorer.Forms
                         MessageBox.Show(_resources.GetString("msgErrorCantGetImage") + "\n" + ex.Message, _resources.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
-                else if (x >= Width - picSynopsis.Width && x <= Width && y >= Height - picSynopsis.Height && y <= Height)
+                else if (x >= Width - picSynopsis.Width && x <= Width && y >= Height - staStrip.Height - picSynopsis.Height - 40 && y <= Height - staStrip.Height - 40)
                 {
                     try
                     {
@@ -1799,8 +1805,9 @@ namespace Dune_Explorer.Forms
                     SetIcon(imgTmp);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(_resources.GetString("msgErrorCantGetImage") + "\n" + ex.Message, _resources.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -1853,9 +1860,10 @@ namespace Dune_Explorer.Forms
                     SetPoster(imgTmp);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 picSynopsis.Image = null;
+                MessageBox.Show(_resources.GetString("msgErrorCantGetImage") + "\n" + ex.Message, _resources.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -1870,9 +1878,10 @@ namespace Dune_Explorer.Forms
                     SetBackground(imgTmp);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 picSynopsis.Image = null;
+                MessageBox.Show(_resources.GetString("msgErrorCantGetImage") + "\n" + ex.Message, _resources.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -2438,7 +2447,8 @@ namespace Dune_Explorer.Forms
         {
             // Each folder is redrawn from its saved raw files, and the result overwrites the image
             // named in its settings file, so those paths stay the same. Folders lacking the
-            // settings file or the raw files are skipped. Movie nodes only pass the walk on.
+            // settings file or the raw files are skipped, as is one that can't be redrawn. Movie
+            // nodes only pass the walk on.
             if (nodeCurrent.ImageIndex == 0)
             {
                 // On met à jour les templates pour le dossier
@@ -2454,8 +2464,10 @@ namespace Dune_Explorer.Forms
                         {
                             var df = new DuneFolder(Path.Combine(nodeCurrent.FullPath, Settings.Default.DuneFolderFilename));
                             var bmpIcon = ImageTools.LoadBitmap(Path.Combine(nodeCurrent.FullPath, Settings.Default.IconFile));
-                            var bmpTmp = _tplIcon.ApplyTemplate(bmpIcon, strTplIcon, _currentSyno);
+                            var bmpTmp = _tplIcon.ApplyTemplate(bmpIcon, strTplIcon, SynopsisExtension.LoadXml<Synopsis>(Path.Combine(nodeCurrent.FullPath, Settings.Default.SynopsisFile)));
                             bmpTmp.SaveImage(Path.Combine(nodeCurrent.FullPath, df.icon_path), Settings.Default.JpgImageQuality);
+                            bmpIcon.Dispose();
+                            bmpTmp.Dispose();
                         }
                         catch (Exception)
                         {
@@ -2469,16 +2481,27 @@ namespace Dune_Explorer.Forms
                     // null is passed without it.
                     if (File.Exists(Path.Combine(nodeCurrent.FullPath, Settings.Default.DuneFolderFilename)) && File.Exists(Path.Combine(nodeCurrent.FullPath, Settings.Default.PosterFile)) && File.Exists(Path.Combine(nodeCurrent.FullPath, Settings.Default.SynopsisFile)))
                     {
-                        var df = new DuneFolder(Path.Combine(nodeCurrent.FullPath, Settings.Default.DuneFolderFilename));
-                        var bmpPoster = ImageTools.LoadBitmap(Path.Combine(nodeCurrent.FullPath, Settings.Default.PosterFile));
-                        var synoTmp = SynopsisExtension.LoadXml<Synopsis>(Path.Combine(nodeCurrent.FullPath, Settings.Default.SynopsisFile));
-                        Bitmap bmpBkg = null;
-                        if (File.Exists(Path.Combine(nodeCurrent.FullPath, Settings.Default.BackgroundFile)))
+                        try
                         {
-                            bmpBkg = ImageTools.LoadBitmap(Path.Combine(nodeCurrent.FullPath, Settings.Default.BackgroundFile));
+                            var df = new DuneFolder(Path.Combine(nodeCurrent.FullPath, Settings.Default.DuneFolderFilename));
+                            var bmpPoster = ImageTools.LoadBitmap(Path.Combine(nodeCurrent.FullPath, Settings.Default.PosterFile));
+                            var synoTmp = SynopsisExtension.LoadXml<Synopsis>(Path.Combine(nodeCurrent.FullPath, Settings.Default.SynopsisFile));
+                            Bitmap bmpBkg = null;
+                            if (File.Exists(Path.Combine(nodeCurrent.FullPath, Settings.Default.BackgroundFile)))
+                            {
+                                bmpBkg = ImageTools.LoadBitmap(Path.Combine(nodeCurrent.FullPath, Settings.Default.BackgroundFile));
+                            }
+                            var bmpTmp = _tplSynopsis.ApplyTemplate(strTplSyno, bmpPoster, bmpBkg, synoTmp);
+                            bmpTmp.SaveImage(Path.Combine(nodeCurrent.FullPath, df.background_path), Settings.Default.JpgImageQuality);
+                            bmpPoster.Dispose();
+                            if (bmpBkg != null)
+                                bmpBkg.Dispose();
+                            bmpTmp.Dispose();
                         }
-                        var bmpTmp = _tplSynopsis.ApplyTemplate(strTplSyno, bmpPoster, bmpBkg, synoTmp);
-                        bmpTmp.SaveImage(Path.Combine(nodeCurrent.FullPath, df.background_path), Settings.Default.JpgImageQuality);
+                        catch (Exception)
+                        {
+                            Debug.WriteLine("massive update synopsis error");
+                        }
                     }
                 }
 

@@ -229,6 +229,7 @@ namespace Dune_Explorer.Forms
 			chkIgnoreParenthesis.Checked = Properties.Settings.Default.UserIgnoreParenthesis;
 			chkHideDuneInterface.Checked = Properties.Settings.Default.UserHideDuneInterface;
 			chkShowCaptions.Checked = Properties.Settings.Default.UserShowCaptions;
+			chkSaveSynoInfo.Checked = Properties.Settings.Default.UserSaveSynoInfo;
 
 			// A stored size other than 200 or 300 leaves the radio buttons unchanged.
 			switch (Properties.Settings.Default.UserDefautIconSize)

@@ -200,8 +200,9 @@ namespace Dune_Explorer.Forms
             // worker thread never touches another step's controls.
             MethodInvoker work = DoWork;
             // BeginInvoke on the delegate runs DoWork on a pool thread and leaves the wizard
-            // responsive. GenerationFinished is called back on that same pool thread.
-            work.BeginInvoke(GenerationFinished, null);
+            // responsive. GenerationFinished is called back on that same pool thread, with the
+            // delegate to end.
+            work.BeginInvoke(GenerationFinished, work);
         }
 
         /// <summary>
@@ -224,6 +225,16 @@ namespace Dune_Explorer.Forms
 	        if (InvokeRequired)
             {
                 Invoke(new AsyncCallback(GenerationFinished), result);
+                return;
+            }
+            // An error of the generation is shown, and the wizard stays on this step.
+            try
+            {
+                ((MethodInvoker)result.AsyncState).EndInvoke(result);
+            }
+            catch (Exception ex)
+            {
+                ErrorHandling.HandleError(ex);
                 return;
             }
             // NextStep must be set before MoveNext, because MoveNext navigates to whatever step
@@ -410,6 +421,7 @@ namespace Dune_Explorer.Forms
                                                                  _strIconFormat),
                                                              Settings.Default.
                                                                  JpgImageQuality);
+                                        img.Dispose();
                                     }
                                 }
                             }
@@ -567,6 +579,7 @@ namespace Dune_Explorer.Forms
                                                           _strImageFormat),
                                              Settings.Default.
                                                  JpgImageQuality);
+                        img.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -635,6 +648,10 @@ namespace Dune_Explorer.Forms
                         }
                     }
                 }
+                if (icon != null)
+                    icon.Dispose();
+                if (background != null)
+                    background.Dispose();
             }
 
             if (mviFolder.SubFolders != null)

@@ -242,9 +242,10 @@ namespace Dune_Explorer.Forms
             _synopsis.Custom = this.tbxCustomField.Text;
             _synopsis.CustomFont = this.GetControlProps( this.tbxCustomField, false );
 
-            // VideoInfo is rebuilt only when at least one video field or track list has content.
-            // When all are empty, any existing VideoInfo is left as it was.
-            if( !string.IsNullOrEmpty( this.tbxVideoFormat.Text ) ||
+            // VideoInfo is rebuilt when the synopsis had one or at least one video field or track
+            // list has content, so emptied fields and removed tracks stay gone.
+            if( _synopsis.VideoInfo != null ||
+                !string.IsNullOrEmpty( this.tbxVideoFormat.Text ) ||
                 !string.IsNullOrEmpty( this.tbxVideoSize.Text ) ||
                 this.lstAudios.Items.Count > 0 ||
                 this.lstSubtitles.Items.Count > 0 )
@@ -278,6 +279,7 @@ namespace Dune_Explorer.Forms
                 item.SubItems.Add( newAudio.AudioFormat );
                 this.lstAudios.Items.Add( item );
             }
+            newAudio.Dispose();
         }
 
         private void btnAddSubtitle_Click( object sender, EventArgs e )
@@ -289,6 +291,7 @@ namespace Dune_Explorer.Forms
                 var item = new ListViewItem( newSubtitle.SubtitleLanguage );
                 this.lstSubtitles.Items.Add( item );
             }
+            newSubtitle.Dispose();
         }
 
         private void btnRemoveAudio_Click( object sender, EventArgs e )
@@ -331,6 +334,7 @@ namespace Dune_Explorer.Forms
                     this.lstAudios.SelectedItems[ 0 ].SubItems[ 0 ].Text = newAudio.AudioLanguage;
                     this.lstAudios.SelectedItems[ 0 ].SubItems[ 1 ].Text = newAudio.AudioFormat;
                 }
+                newAudio.Dispose();
             }
         }
 
@@ -347,6 +351,7 @@ namespace Dune_Explorer.Forms
                 {
                     this.lstSubtitles.SelectedItems[ 0 ].SubItems[ 0 ].Text = newSubtitle.SubtitleLanguage;
                 }
+                newSubtitle.Dispose();
             }
         }
 

@@ -27,9 +27,8 @@ namespace Dune_Explorer.Forms
             {
                 foreach (string strProvider in Settings.Default.UserProviders)
                 {
-                    // A row is checked when any saved provider entry contains its name as a
-                    // substring, so one saved entry can check more than one row.
-                    if (strProvider.Contains(lstUserProviders.Items[i].SubItems[0].Text))
+                    // A row is checked when a saved provider entry is its name.
+                    if (strProvider == lstUserProviders.Items[i].SubItems[0].Text)
                         lstUserProviders.Items[i].Checked = true;
                 }
             }
@@ -198,8 +197,7 @@ namespace Dune_Explorer.Forms
 
         private void chkIgnoreTextParts_CheckedChanged(object sender, EventArgs e)
         {
-            lstIgnoreTextParts.Enabled = chkIgnoreTextParts.Checked;
-            tbxNewIgnoreTextPart.Enabled = chkIgnoreTextParts.Checked;
+            UpdateIgnoreTextPartControls();
         }
 
         private void chkSearchLanguage_CheckedChanged(object sender, EventArgs e)

@@ -219,6 +219,7 @@ namespace Dune_Explorer.Tools
                 AAI.SaveAAI( bmpFinal, sFile );
             else
                 bmpFinal.Save( sFile, GetEncoder( sFile ), GetEncoderParameters( quality ) );
+            bmpFinal.Dispose();
         }
 
         /// <summary>
@@ -325,7 +326,7 @@ namespace Dune_Explorer.Tools
         /// <returns>An image codec</returns>
         private static ImageCodecInfo GetEncoder( ImageFormat format )
         {
-            var codecs = ImageCodecInfo.GetImageDecoders();
+            var codecs = ImageCodecInfo.GetImageEncoders();
             // Returns null when no codec's FormatID matches the format's Guid.
             return codecs.FirstOrDefault( codec => codec.FormatID == format.Guid );
         }
