@@ -72,6 +72,19 @@ namespace DuneExplorer.Tests
         }
 
         [Fact]
+        public void AFilmReadFromSeveralPagesKeepsWhatAnEarlierPageGave()
+        {
+            // a first page with a rating and no plot, then the film page
+            var ini = MakeSite();
+            var site = new Uri(Path.GetDirectoryName(ini)).AbsoluteUri;
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace("<movieplotlink>", "<movieplotlink>" + site + "/rated_{0}</movieplotlink><movieplotlink>"));
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(ini), "rated_alien.html"), "<span class=\"rating\">6</span>");
+            var info = MovieProviderFactory.Create(ini).Search("alien", SearchType.Movie)[0].GetMovieInfo("en");
+            Assert.Equal("12", info.Rating);
+            Assert.Equal("1979", info.Year);
+        }
+
+        [Fact]
         public void ScraperRulesForRatingsAndSeveralMatches()
         {
             Assert.Equal("A, B", mUtils.GetRegexResult("<i>A</i><i>B</i>", "<i>([^<]*)</i>", true));
