@@ -7,12 +7,12 @@ using System.Text;
 namespace AAImageLib
 {
     /// <summary>
-    /// Writes a headerless raw format: 8-byte size header, then 4 bytes per pixel with no row
+    /// Writes and reads a raw format: an 8-byte size header, then 4 bytes per pixel with no row
     /// padding.
     /// </summary>
     public static class AAI
     {
-        public unsafe static void SaveAAI(System.Drawing.Image imgToSave, string strPath)
+        public unsafe static void SaveAAI(Image imgToSave, string strPath)
         {
             // The cast throws InvalidCastException unless the image is a Bitmap.
             Bitmap Bmp32 = (Bitmap)imgToSave;
@@ -53,7 +53,7 @@ namespace AAImageLib
                 }
             }
             Bmp32.UnlockBits(BmpData32);
-            System.IO.FileStream fs = new System.IO.FileStream(strPath, FileMode.Create, FileAccess.Write);
+            FileStream fs = new FileStream(strPath, FileMode.Create, FileAccess.Write);
             fs.Write(outPutArray, 0, outPutArray.Length);
             fs.Close();
         }
