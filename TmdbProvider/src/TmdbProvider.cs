@@ -44,7 +44,6 @@ namespace TmdbProvider
         {
             Init();
 
-            var provider = this;
             var result = new List<IMovieInfoSearchResult>();
             var page = 0;
             if ((type & SearchType.Movie) == SearchType.Movie)
@@ -57,7 +56,7 @@ namespace TmdbProvider
 
                     result.AddRange(search.results.Select(movieResult => new MovieSearchResult
                     {
-                        Provider = provider,
+                        Provider = this,
                         ResultType = ResultType.Movie,
                         Title = movieResult.title,
                         MovieId = movieResult.id
@@ -77,7 +76,7 @@ namespace TmdbProvider
 
                     result.AddRange(search.results.Select(tvResult => new MovieSearchResult
                     {
-                        Provider = provider,
+                        Provider = this,
                         ResultType = ResultType.Tv,
                         Title = tvResult.name,
                         MovieId = int.Parse(tvResult.id)

@@ -88,8 +88,7 @@ namespace TmdbProvider
             if (string.IsNullOrEmpty(text))
                 return "";
             DateTime date;
-            var success = DateTime.TryParse(text, out date);
-            if (!success)
+            if (!DateTime.TryParse(text, out date))
                 return "";
             return date.Year.ToString();
         }
