@@ -120,7 +120,7 @@ namespace TvdbProvider
                 if (searchResults != null)
                 {
                     results.AddRange(searchResults.Select(item =>
-                            (IMovieInfoSearchResult)new TvSearchResult
+                            new TvSearchResult
                             {
                                 Provider = this,
                                 SearchItem = item

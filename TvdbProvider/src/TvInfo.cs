@@ -87,10 +87,9 @@ namespace TvdbProvider
             {
                 // Gives one entry per distinct Director value across all episodes, in order of
                 // first appearance. Episodes with the same director collapse to one entry.
-                var directorList = _seriesFull.Episodes.Select(episode => episode.Director)
-                                              .Distinct()
-                                              .ToList();
-                return directorList;
+                return _seriesFull.Episodes.Select(episode => episode.Director)
+                                           .Distinct()
+                                           .ToList();
             }
         }
 
@@ -215,7 +214,7 @@ namespace TvdbProvider
         /// <returns></returns>
         public Image GetImage(ImageSelectionType type, int index)
         {
-            var remotePath = string.Empty;
+            string remotePath;
             if (type == ImageSelectionType.Poster)
             {
                 // The index must be between 0 and GetImageCount(type) - 1. It indexes the list
