@@ -21,7 +21,7 @@ namespace DuneExplorer.Tests
 
         public static string ProgramFolder
         {
-            get { return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../001_DuneExplorer/bin/Debug/net48")); }
+            get { return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../DuneExplorer/bin/Debug/net48")); }
         }
 
         public static string ScanFile
