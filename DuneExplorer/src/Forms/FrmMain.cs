@@ -244,11 +244,11 @@ namespace Dune_Explorer.Forms
             treeViewMovie.SelectedNode = null;
             treeViewMovie.Nodes.Clear();
 
-            var c = new string(Path.DirectorySeparatorChar, 1);
-            treeViewMovie.PathSeparator = c;
+            var separator = new string(Path.DirectorySeparatorChar, 1);
+            treeViewMovie.PathSeparator = separator;
             // A trailing separator is dropped because FullPath joins node texts with one. A root
             // of D:\Films\ would give D:\Films\\Action, while D:\Films gives D:\Films\Action.
-            var rootNode = treeViewMovie.Nodes.Add(_mviTree.RootPath.EndsWith(c) ? _mviTree.RootPath.Substring(0, _mviTree.RootPath.Length - 1) : _mviTree.RootPath);
+            var rootNode = treeViewMovie.Nodes.Add(_mviTree.RootPath.EndsWith(separator) ? _mviTree.RootPath.Substring(0, _mviTree.RootPath.Length - 1) : _mviTree.RootPath);
             AddContentToTreeNode(_mviTree.RootFolders, rootNode);
             treeViewMovie.Sort();
 
@@ -282,7 +282,7 @@ namespace Dune_Explorer.Forms
                 tn.ImageIndex = 0;
                 tn.SelectedImageIndex = 0;
                 
-                if (iconPresent && backgroundPresent != false)
+                if (iconPresent && backgroundPresent)
                     tn.ForeColor = Color.Blue;
                 else if (iconPresent)
                     tn.ForeColor = Color.Green;
@@ -581,7 +581,7 @@ namespace Dune_Explorer.Forms
             }
         }
 
-        private void bkgWorkerScan_DoWork(object sender, DoWorkEventArgs e)
+        private void bkgWorkerSearchMovie_DoWork(object sender, DoWorkEventArgs e)
         {
             // Runs on the worker thread. Exceptions are placed in e.Result instead of being
             // rethrown, so RunWorkerCompleted finds them there and not in e.Error.
@@ -603,15 +603,15 @@ namespace Dune_Explorer.Forms
                         // Every listed .dll and .dll.ini path goes to the factory. A null result
                         // is skipped, as is any provider the user has not selected in the
                         // settings.
-                        var p = MovieProviderFactory.Create(s);
+                        var provider = MovieProviderFactory.Create(s);
                         // Only search in providers which were selected by the user
-                        if (p != null && Settings.Default.UserProviders.Contains(p.Name))
+                        if (provider != null && Settings.Default.UserProviders.Contains(provider.Name))
                         {
                             if (_listFilmResult == null)
                                 _listFilmResult = new List<IMovieInfoSearchResult>();
                             // The query is lower-cased. Results from all providers are appended in
                             // provider-file order.
-                            var tmpResult = p.Search(_strCurrentMovie.ToLower(), currentSearchType);
+                            var tmpResult = provider.Search(_strCurrentMovie.ToLower(), currentSearchType);
                             _listFilmResult.AddRange(tmpResult);
 
                             bkgWorkerSearchMovie.ReportProgress(1);
@@ -632,12 +632,12 @@ namespace Dune_Explorer.Forms
 
         }
 
-        private void bkgWorkerScan_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void bkgWorkerSearchMovie_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             tStripProgressBar.PerformStep();
         }
 
-        private void bkgWorkerScan_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bkgWorkerSearchMovie_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The error is shown, and the list is then filled with whatever was gathered before
             // it.
@@ -1597,7 +1597,7 @@ namespace Dune_Explorer.Forms
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -1628,10 +1628,10 @@ namespace Dune_Explorer.Forms
                 // On récupère le template et rafraichit l'affichage
                 var strSelectedItem = tscboTemplateSynopsis.SelectedItem.ToString();
                     
-                var d = _tplSynopsis.GetTemplate(strSelectedItem);
+                var synoTemplate = _tplSynopsis.GetTemplate(strSelectedItem);
 
                 // On récupère le film s'il existe
-                var fSynopsisEdit = new frmEditSynopsis(d, _currentSyno);
+                var fSynopsisEdit = new frmEditSynopsis(synoTemplate, _currentSyno);
                 if (fSynopsisEdit.ShowDialog() == DialogResult.OK)
                 {
                     _currentSyno = fSynopsisEdit.Synopsis;
@@ -1700,9 +1700,9 @@ namespace Dune_Explorer.Forms
                     try
                     {
                         // Only the first dropped file is used.
-                        var s = (string[]) (e.Data.GetData(DataFormats.FileDrop));
-                        var b = ImageTools.LoadBitmap(s[0]);
-                        SetIcon(b);
+                        var files = (string[]) (e.Data.GetData(DataFormats.FileDrop));
+                        var bitmap = ImageTools.LoadBitmap(files[0]);
+                        SetIcon(bitmap);
                     }
                     catch (Exception ex)
                     {
@@ -1714,9 +1714,9 @@ namespace Dune_Explorer.Forms
                 {
                     try
                     {
-                        var s = (string[])(e.Data.GetData(DataFormats.FileDrop));
-                        var b = ImageTools.LoadBitmap(s[0]);
-                        SetBackground(b);
+                        var files = (string[])(e.Data.GetData(DataFormats.FileDrop));
+                        var bitmap = ImageTools.LoadBitmap(files[0]);
+                        SetBackground(bitmap);
                     }
                     catch (Exception ex)
                     {
@@ -1976,16 +1976,16 @@ namespace Dune_Explorer.Forms
             {
                 if (lstMovies.SelectedItems.Count > 0)
                 {
-                    var p = (IMovieInfoSearchResult)lstMovies.SelectedItems[0].Tag;
+                    var searchResult = (IMovieInfoSearchResult)lstMovies.SelectedItems[0].Tag;
 
                     // Each button follows what this result's provider can supply. The combined
                     // buttons need at least one of the three.
-                    btnAddIcon.Enabled = p.SupportsCover;
-                    btnAddSynopsisImage.Enabled = p.SupportsCover;
-                    btnAddSynopsisText.Enabled = p.SupportsPlot;
-                    btnAddSynopsisBackground.Enabled = p.SupportsBackground;
-                    btnAddSynopsisAll.Enabled = (p.SupportsCover || p.SupportsPlot || p.SupportsBackground);
-                    btnAddAll.Enabled = (p.SupportsCover || p.SupportsPlot || p.SupportsBackground);
+                    btnAddIcon.Enabled = searchResult.SupportsCover;
+                    btnAddSynopsisImage.Enabled = searchResult.SupportsCover;
+                    btnAddSynopsisText.Enabled = searchResult.SupportsPlot;
+                    btnAddSynopsisBackground.Enabled = searchResult.SupportsBackground;
+                    btnAddSynopsisAll.Enabled = (searchResult.SupportsCover || searchResult.SupportsPlot || searchResult.SupportsBackground);
+                    btnAddAll.Enabled = (searchResult.SupportsCover || searchResult.SupportsPlot || searchResult.SupportsBackground);
 
                     AdjustControls();
 
@@ -1998,7 +1998,7 @@ namespace Dune_Explorer.Forms
                     {
                         Application.DoEvents();
                     }
-                    _tmpSearchResult = p;
+                    _tmpSearchResult = searchResult;
 
                     // On nettoie tout avant de lancer le boulot - seulement les images
                     if (_tmpIcon != null)
@@ -2342,8 +2342,7 @@ namespace Dune_Explorer.Forms
             tscboTemplateSynopsis.Enabled = (_imgJacket != null || _imgBackground != null || _currentSyno != null);
             tslblSynopsisLabel.Enabled = (_imgJacket != null || _imgBackground != null || _currentSyno != null);
 
-            var bln = treeViewMovie.SelectedNode != null && File.Exists(Path.Combine(treeViewMovie.SelectedNode.FullPath, "dune_folder.txt"));
-            toolStripButtonEditDuneFolder.Enabled = bln;
+            toolStripButtonEditDuneFolder.Enabled = treeViewMovie.SelectedNode != null && File.Exists(Path.Combine(treeViewMovie.SelectedNode.FullPath, "dune_folder.txt"));
 
         }
 
@@ -2392,10 +2391,7 @@ namespace Dune_Explorer.Forms
         /// </summary>
         private void templateMassiveUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var blnOk = true;
-            if (SaveImages(true, false) == false)
-                blnOk = false;
-            if (blnOk)
+            if (SaveImages(true, false))
             {
                 var f = new frmMassUpdateTemplate(treeViewMovie.SelectedNode.FullPath, _tplIcon, _tplSynopsis);
                 if (f.ShowDialog() == DialogResult.OK)
@@ -2521,16 +2517,16 @@ namespace Dune_Explorer.Forms
         {
             try
             {
-                var p = _tmpSearchResult.GetMovieInfo(mUtils.SearchLanguage);
+                var movieInfo = _tmpSearchResult.GetMovieInfo(mUtils.SearchLanguage);
                 if (!bkgWorkerGetMovieInfo.CancellationPending)
                 {
-                    var poster = p.GetImageCount(ImageSelectionType.Poster);
-                    if (poster == 1)
-                        _tmpIcon = p.GetImage(ImageSelectionType.Poster, 0);
-                    else if (poster > 1)
+                    var posterCount = movieInfo.GetImageCount(ImageSelectionType.Poster);
+                    if (posterCount == 1)
+                        _tmpIcon = movieInfo.GetImage(ImageSelectionType.Poster, 0);
+                    else if (posterCount > 1)
                     {
                         _imageSelectionType = ImageSelectionType.Poster;
-                        _tmpMovieInfo = p;
+                        _tmpMovieInfo = movieInfo;
                         _strTmpFormLabel = _resources.GetString("msgInfoIconSelection");
                         // Controls must be created on the UI thread, hence Invoke. Invoke blocks
                         // until DeclareOtherThreadImage has run, so the three fields set just
@@ -2547,13 +2543,13 @@ namespace Dune_Explorer.Forms
                         // The poster count is read again for the jacket. When the icon stage
                         // already built a poster selection form, that same form serves both the
                         // icon and the jacket.
-                        var cover = p.GetImageCount(ImageSelectionType.Poster);
-                        if (cover == 1)
-                            _tmpJacket = p.GetImage(ImageSelectionType.Poster, 0);
-                        else if (cover > 1 && _fCurrentPosterSelect == null)
+                        var coverCount = movieInfo.GetImageCount(ImageSelectionType.Poster);
+                        if (coverCount == 1)
+                            _tmpJacket = movieInfo.GetImage(ImageSelectionType.Poster, 0);
+                        else if (coverCount > 1 && _fCurrentPosterSelect == null)
                         {
                             _imageSelectionType = ImageSelectionType.Poster;
-                            _tmpMovieInfo = p;
+                            _tmpMovieInfo = movieInfo;
                             _strTmpFormLabel = _resources.GetString("msgInfoSynopsisPosterSelection");
                             Invoke(new MethodInvoker(DeclareOtherThreadImage));
                         }
@@ -2563,13 +2559,13 @@ namespace Dune_Explorer.Forms
                 {
                     if (_tmpBackground == null && !bkgWorkerGetMovieInfo.CancellationPending) // On vérifie que le Thread principal n'a pas encore par hasard récupérer ses infos
                     {
-                        var background = p.GetImageCount(ImageSelectionType.Background);
-                        if (background == 1)
-                            _tmpBackground = p.GetImage(ImageSelectionType.Background, 0);
-                        else if (background > 1)
+                        var backgroundCount = movieInfo.GetImageCount(ImageSelectionType.Background);
+                        if (backgroundCount == 1)
+                            _tmpBackground = movieInfo.GetImage(ImageSelectionType.Background, 0);
+                        else if (backgroundCount > 1)
                         {
                             _imageSelectionType = ImageSelectionType.Background;
-                            _tmpMovieInfo = p;
+                            _tmpMovieInfo = movieInfo;
                             _strTmpFormLabel = _resources.GetString("msgInfoSynopsisBackgroundSelection");
                             Invoke(new MethodInvoker(DeclareOtherThreadImage));
                         }
@@ -2583,14 +2579,14 @@ namespace Dune_Explorer.Forms
                     {
                         _tmpSynopsis = new Synopsis
                                            {
-                                               Title = p.Title,
-                                               OriginalTitle = p.OriginalTitle,
-                                               Year = p.Year,
-                                               Plot = p.Plot,
-                                               Duration = p.Runtime,
-                                               Cast = p.Actors.CombineText(),
-                                               Director = p.Directors.CombineText(),
-                                               Genres = p.Genres.CombineText()
+                                               Title = movieInfo.Title,
+                                               OriginalTitle = movieInfo.OriginalTitle,
+                                               Year = movieInfo.Year,
+                                               Plot = movieInfo.Plot,
+                                               Duration = movieInfo.Runtime,
+                                               Cast = movieInfo.Actors.CombineText(),
+                                               Director = movieInfo.Directors.CombineText(),
+                                               Genres = movieInfo.Genres.CombineText()
                                            };
                     }
                 }
@@ -3681,9 +3677,9 @@ namespace Dune_Explorer.Forms
             // 
             this.bkgWorkerSearchMovie.WorkerReportsProgress = true;
             this.bkgWorkerSearchMovie.WorkerSupportsCancellation = true;
-            this.bkgWorkerSearchMovie.DoWork += new DoWorkEventHandler(this.bkgWorkerScan_DoWork);
-            this.bkgWorkerSearchMovie.ProgressChanged += new ProgressChangedEventHandler(this.bkgWorkerScan_ProgressChanged);
-            this.bkgWorkerSearchMovie.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bkgWorkerScan_RunWorkerCompleted);
+            this.bkgWorkerSearchMovie.DoWork += new DoWorkEventHandler(this.bkgWorkerSearchMovie_DoWork);
+            this.bkgWorkerSearchMovie.ProgressChanged += new ProgressChangedEventHandler(this.bkgWorkerSearchMovie_ProgressChanged);
+            this.bkgWorkerSearchMovie.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bkgWorkerSearchMovie_RunWorkerCompleted);
             // 
             // toolStrip1
             // 
@@ -3855,7 +3851,7 @@ namespace Dune_Explorer.Forms
             this.Controls.Add(this.mnuStrip);
             this.MainMenuStrip = this.mnuStrip;
             this.Name = "FrmMain";
-            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.frmMain_FormClosing);
             this.Shown += new EventHandler(this.frmMain_Shown);
             this.DragDrop += new DragEventHandler(this.frmMain_DragDrop);
             this.DragOver += new DragEventHandler(this.frmMain_DragOver);

@@ -28,9 +28,9 @@ namespace Dune_Explorer.Forms
             // InitializeComponent must run first: it applies the "$this" resources, including any
             // stored title, which the line below then replaces.
             this.InitializeComponent();
-            AssemblyProductAttribute attribute = (AssemblyProductAttribute) Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), true).FirstOrDefault<object>();
-            string str = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            this.Text = string.Format("{0} {1}", attribute.Product, str);
+            AssemblyProductAttribute attribute = (AssemblyProductAttribute) Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), true).FirstOrDefault();
+            string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            this.Text = string.Format("{0} {1}", attribute.Product, version);
         }
 
         private void lnkTvixie_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -85,7 +85,7 @@ namespace Dune_Explorer.Forms
             this.lnkZIA = new LinkLabel();
             this.label5 = new Label();
             this.lnkOSL = new LinkLabel();
-            base.SuspendLayout();
+            this.SuspendLayout();
             resources.ApplyResources(this.lnkHDFrance, "lnkHDFrance");
             this.lnkHDFrance.Name = "lnkHDFrance";
             this.lnkHDFrance.TabStop = true;
@@ -121,26 +121,26 @@ namespace Dune_Explorer.Forms
             this.lnkOSL.TabStop = true;
             this.lnkOSL.Click += new EventHandler(this.lnkOSL_Click);
             resources.ApplyResources(this, "$this");
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.Controls.Add(this.lnkOSL);
-            base.Controls.Add(this.label5);
-            base.Controls.Add(this.lnkZIA);
-            base.Controls.Add(this.lnkHDFrance);
-            base.Controls.Add(this.label4);
-            base.Controls.Add(this.lnkHCFR);
-            base.Controls.Add(this.label3);
-            base.Controls.Add(this.label2);
-            base.Controls.Add(this.lnkTvixie);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.lblTexte1);
-            base.FormBorderStyle = FormBorderStyle.FixedSingle;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "frmAPropos";
-            base.ShowInTaskbar = false;
-            base.SizeGripStyle = SizeGripStyle.Hide;
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.lnkOSL);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lnkZIA);
+            this.Controls.Add(this.lnkHDFrance);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lnkHCFR);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lnkTvixie);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblTexte1);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmAPropos";
+            this.ShowInTaskbar = false;
+            this.SizeGripStyle = SizeGripStyle.Hide;
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

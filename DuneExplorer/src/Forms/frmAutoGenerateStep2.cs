@@ -105,17 +105,17 @@ namespace Dune_Explorer.Forms
         {
           // Fill the combos with the movie providers that are able to deliver
           // backgrounds, covers and plots.
-          Class.IMovieProvider p = Class.MovieProviderFactory.Create(strProvider);
+          Class.IMovieProvider provider = Class.MovieProviderFactory.Create(strProvider);
           // Provider names that the factory cannot create are skipped.
-          if (p != null)
+          if (provider != null)
           {
-            if (p.SupportsBackground)
-              cboBackgroundProvider.Items.Add(p.Name);
+            if (provider.SupportsBackground)
+              cboBackgroundProvider.Items.Add(provider.Name);
             // A provider that supplies only cast and director still counts as a plot source.
-            if (p.SupportsCastAndDirector || p.SupportsPlot)
-              cboPlotProvider.Items.Add(p.Name);
-            if (p.SupportsCover)
-              cboPosterProvider.Items.Add(p.Name);
+            if (provider.SupportsCastAndDirector || provider.SupportsPlot)
+              cboPlotProvider.Items.Add(provider.Name);
+            if (provider.SupportsCover)
+              cboPosterProvider.Items.Add(provider.Name);
           }
         }
       }

@@ -145,14 +145,14 @@ namespace Dune_Explorer.Forms
 		/// </summary>
 		void frmAutoGenerateStep3_ShowStep(object sender, TSWizards.ShowStepEventArgs e)
 		{
-			// The template lists come from step 1; if that step is missing or of another type, fa1
+			// The template lists come from step 1; if that step is missing or of another type, step1
 			// is null and filling the lists throws.
-			var fa1 = Wizard.GetStep("frmAutoGenerateStep1") as frmAutoGenerateStep1;
+			var step1 = Wizard.GetStep("frmAutoGenerateStep1") as frmAutoGenerateStep1;
 
 			// ReSharper disable PossibleNullReferenceException
 			if (cboTemplateIcon.Items.Count <= 0)
 			{
-				foreach (DuneIcon ico in fa1.TemplateIcon.Icons)
+				foreach (DuneIcon ico in step1.TemplateIcon.Icons)
 					cboTemplateIcon.Items.Add(ico.Name);
 			}
 
@@ -162,7 +162,7 @@ namespace Dune_Explorer.Forms
 
 			if (cboTemplateSynopsis.Items.Count <= 0)
 			{
-				foreach (DuneSyno syno in fa1.TemplateSynopsis.Synopsis)
+				foreach (DuneSyno syno in step1.TemplateSynopsis.Synopsis)
 					cboTemplateSynopsis.Items.Add(syno.Name);
 			}
 

@@ -699,23 +699,23 @@ namespace Dune_Explorer.Forms
             }
             TreeView tv = GetTreeview(mviTree);
 
-            int iconWidth, backgroundWidth;
+            int cols, rows;
 
-            // The two width values come in pairs chosen by the icon-300 option from step 3, and
-            // both are passed by reference to GenererDuneFolders.
+            // The grid's columns and rows come in pairs chosen by the icon-300 option from step 3,
+            // and both are passed by reference to GenererDuneFolders.
             if (_blnIsIcon300)
             {
-                iconWidth = 5;
-                backgroundWidth = 2;
+                cols = 5;
+                rows = 2;
             }
             else
             {
-                iconWidth = 6;
-                backgroundWidth = 3;
+                cols = 6;
+                rows = 3;
             }
 
-            DuneFolder.GenererDuneFolders(tv.Nodes[0], ref iconWidth,
-                                          ref backgroundWidth);
+            DuneFolder.GenererDuneFolders(tv.Nodes[0], ref cols,
+                                          ref rows);
         }
 
         private void UpdateProgressBar()
