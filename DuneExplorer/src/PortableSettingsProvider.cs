@@ -268,7 +268,6 @@ public class PortableSettingsProvider: SettingsProvider
             }
             else
             {
-                var propertyValue = setProp.PropertyValue;
                 String t = setProp.SerializedValue.ToString();
                 // The serializer's utf-16 declaration is stripped because a declaration cannot
                 // appear inside an element.
@@ -309,7 +308,6 @@ public class PortableSettingsProvider: SettingsProvider
 
             else
             {
-                String t = setProp.PropertyValue.ToString();
                 String s = setProp.SerializedValue.ToString();
                 value.InnerXml = s.Replace("<?xml version=\"1.0\" encoding=\"utf-16\"?>", "");
             }

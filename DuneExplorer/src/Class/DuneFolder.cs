@@ -487,7 +487,7 @@ namespace Dune_Explorer.Class
         public static string GenererDuneFolders(TreeNode tArbre, ref int cols, ref int rows)
         {
             int nbFiles = 0;
-            int nbFolders = 0;
+            int nbFoldersX = 0;
             int nbFoldersY = 0;
             string radical = "";
             string chemin = "";
@@ -501,14 +501,14 @@ namespace Dune_Explorer.Class
                 { 
                     // The child's returned path is thrown away on the next line; only the grid
                     // sizes it reports back are kept.
-                    chemin = GenererDuneFolders(node, ref nbFolders, ref nbFoldersY);
+                    chemin = GenererDuneFolders(node, ref nbFoldersX, ref nbFoldersY);
                     chemin = tArbre.FullPath;
 
-                    if (nbFolders != 0 && nbFoldersY != 0)
+                    if (nbFoldersX != 0 && nbFoldersY != 0)
                     {
                         // Keeps the smallest non-zero size seen among children. Example: cols 0,
                         // then children give 6 and 5, so cols ends at 5.
-                        cols = nbFolders < cols ? nbFolders : cols == 0 ? nbFolders : cols;
+                        cols = nbFoldersX < cols ? nbFoldersX : cols == 0 ? nbFoldersX : cols;
                         rows = nbFoldersY < rows ? nbFoldersY : rows == 0 ? nbFoldersY : rows;
                     }
                 }
@@ -623,9 +623,9 @@ namespace Dune_Explorer.Class
                         if (Settings.Default.UserHideDuneInterface || nbFiles > 1)
                         {
                             // Several files give a fixed 6x3 grid; otherwise the grid is one
-                            // larger than the children reported. Example: nbFolders 5, nbFoldersY
+                            // larger than the children reported. Example: nbFoldersX 5, nbFoldersY
                             // 2 gives 6x3.
-                            dossier.num_cols = nbFiles > 1 ? 6 : nbFolders + 1;
+                            dossier.num_cols = nbFiles > 1 ? 6 : nbFoldersX + 1;
                             dossier.num_rows = nbFiles > 1 ? 3 : nbFoldersY + 1;
 
                             dossier.paint_captions = nbFiles>1 ?"yes":"no";
@@ -738,7 +738,7 @@ namespace Dune_Explorer.Class
                 if (Settings.Default.UserHideDuneInterface)
                 {
                     // Grid is one larger than the children reported in both directions.
-                    dossierToDune.num_cols = nbFolders + 1;
+                    dossierToDune.num_cols = nbFoldersX + 1;
                     dossierToDune.num_rows = nbFoldersY + 1;
 
                     dossierToDune.paint_captions = Settings.Default.UserShowCaptions ? "yes" : "no";
@@ -763,7 +763,7 @@ namespace Dune_Explorer.Class
                     dossierToDune.use_icon_view = "yes";
                     // When the interface is shown, the grid equals what the children reported,
                     // with no extra cell.
-                    dossierToDune.num_cols = nbFolders;
+                    dossierToDune.num_cols = nbFoldersX;
                     dossierToDune.num_rows = nbFoldersY;
                     dossierToDune.icon_top = 15;
                     dossierToDune.icon_bottom = 0;
@@ -855,14 +855,14 @@ namespace Dune_Explorer.Class
                 {
                     // Without an icon, the grid reported by the children is passed up unchanged,
                     // which is 0 for a folder without subfolders.
-                    cols = nbFolders;
+                    cols = nbFoldersX;
                     rows = nbFoldersY;
                 }
 
             }
             catch (Exception)
             {
-                cols = nbFolders;
+                cols = nbFoldersX;
                 rows = nbFoldersY;
             }
 

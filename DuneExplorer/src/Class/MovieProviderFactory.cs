@@ -12,7 +12,6 @@ namespace Dune_Explorer.Class
     {
         public static IMovieProvider Create(string sMovieProvider)
         {
-            IMovieProvider oMovieProvider;
             BaseMovieProvider oGenericMovieProvider;
             MyMPConfig oProviderConfig;
 
@@ -27,8 +26,7 @@ namespace Dune_Explorer.Class
                     // look for an exported type that is of the correct interface.
                     if (type.GetInterface(typeof(IMovieProvider).Name) != null)
                     {
-                        oMovieProvider = (IMovieProvider)Activator.CreateInstance(type);
-                        return oMovieProvider;
+                        return (IMovieProvider)Activator.CreateInstance(type);
                     }
                 }
             }

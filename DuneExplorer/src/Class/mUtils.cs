@@ -29,8 +29,7 @@ namespace Dune_Explorer.Class
 
         public static string URLGet(string sUrl, WebProxy oProxy, Encoding oEncoding)
         {
-            string sReferer = "";
-            return URLGet(sUrl, oProxy, oEncoding, sReferer);
+            return URLGet(sUrl, oProxy, oEncoding, "");
         }
 
         public static string URLGet(string sUrl, WebProxy oProxy, Encoding oEncoding, string sReferer)
@@ -242,24 +241,17 @@ namespace Dune_Explorer.Class
 
         public static string GetRegexResult(string sSource, string sPattern)
         {
-            string sDefault = "";
-            int i = 0;
-            bool b = false;
-            return GetRegexResult(sSource, sPattern, sDefault, i, b);
+            return GetRegexResult(sSource, sPattern, "", 0, false);
         }
 
         public static string GetRegexResult(string sSource, string sPattern, bool bMultipleResults)
         {
-            string sDefault = "";
-            int i = 0;
-            return GetRegexResult(sSource, sPattern, sDefault, i, bMultipleResults);
+            return GetRegexResult(sSource, sPattern, "", 0, bMultipleResults);
         }
 
         public static string GetRegexResult(string sSource, string sPattern, string sDefault)
         {
-            int i = 0;
-            bool b = false;
-            return GetRegexResult(sSource, sPattern, sDefault, i, b);
+            return GetRegexResult(sSource, sPattern, sDefault, 0, false);
         }
         public static string GetRegexResult(string sSource, string sPattern, string sDefault, int iIndex, bool bMultipleResults)
         {

@@ -50,10 +50,10 @@ namespace Dune_Explorer.Tools
             else
                 if ( Clipboard.ContainsFileDropList() )
                 {
-                    StringCollection filter = Clipboard.GetFileDropList();
+                    StringCollection files = Clipboard.GetFileDropList();
                     // Only the first file of a multi-file copy is loaded. The others are ignored.
-                    if ( filter.Count >= 1 )
-                        img = LoadBitmap( filter[ 0 ] );
+                    if ( files.Count >= 1 )
+                        img = LoadBitmap( files[ 0 ] );
                 }
 
             return img;
@@ -72,7 +72,7 @@ namespace Dune_Explorer.Tools
             // The match is on the bare text "aai" with no dot, so any path ending in those
             // letters, case-insensitive, goes to the AAI reader.
             if ( strpath.EndsWith( "aai", StringComparison.OrdinalIgnoreCase ) )
-                bmp = (Bitmap)AAI.OpenAAI( strpath );
+                bmp = AAI.OpenAAI( strpath );
             else
             {
                 // The file is drawn into a fresh bitmap and the loaded one is disposed. A Bitmap
@@ -125,11 +125,7 @@ namespace Dune_Explorer.Tools
         /// <returns>Icon in Bitmap object</returns>
         private static Bitmap OpenAlphaBMP( string strImgPath )
         {
-            Bitmap bmp = null;
-
-            bmp = new Bitmap( strImgPath );
-
-            return bmp;
+            return new Bitmap( strImgPath );
         }
 
         /// <summary>
@@ -248,12 +244,10 @@ namespace Dune_Explorer.Tools
                     var ic = new ImageConverter();
 
                     // First image
-                    var btImg1 = new byte[ 1 ];
-                    btImg1 = (byte[])ic.ConvertTo( bmp1, btImg1.GetType() );
+                    var btImg1 = (byte[])ic.ConvertTo( bmp1, typeof( byte[] ) );
 
                     // Second image
-                    var btImg2 = new byte[ 1 ];
-                    btImg2 = (byte[])ic.ConvertTo( bmp2, btImg2.GetType() );
+                    var btImg2 = (byte[])ic.ConvertTo( bmp2, typeof( byte[] ) );
 
                     var shaym = new SHA256Managed();
                     var hash1 = shaym.ComputeHash( btImg1 );
