@@ -2107,9 +2107,9 @@ namespace Dune_Explorer.Forms
         {
             try
             {
-                if (treeViewMovie.SelectedNode != null && File.Exists(Path.Combine(treeViewMovie.SelectedNode.FullPath, "dune_folder.txt")))
+                if (treeViewMovie.SelectedNode != null && File.Exists(Path.Combine(treeViewMovie.SelectedNode.FullPath, Settings.Default.DuneFolderFilename)))
                 {
-                    ShellTools.Open(Path.Combine(treeViewMovie.SelectedNode.FullPath, "dune_folder.txt"));
+                    ShellTools.Open(Path.Combine(treeViewMovie.SelectedNode.FullPath, Settings.Default.DuneFolderFilename));
                 }
             }
             catch (Exception exception)
@@ -2342,7 +2342,7 @@ namespace Dune_Explorer.Forms
             tscboTemplateSynopsis.Enabled = (_imgJacket != null || _imgBackground != null || _currentSyno != null);
             tslblSynopsisLabel.Enabled = (_imgJacket != null || _imgBackground != null || _currentSyno != null);
 
-            toolStripButtonEditDuneFolder.Enabled = treeViewMovie.SelectedNode != null && File.Exists(Path.Combine(treeViewMovie.SelectedNode.FullPath, "dune_folder.txt"));
+            toolStripButtonEditDuneFolder.Enabled = treeViewMovie.SelectedNode != null && File.Exists(Path.Combine(treeViewMovie.SelectedNode.FullPath, Settings.Default.DuneFolderFilename));
 
         }
 
